@@ -1,4 +1,3 @@
-using EllaFen.NewUIDesign;
 
 namespace EllaFen
 {

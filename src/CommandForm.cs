@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using EllaFen.NewUIDesign;
 using EllaFen.FileMgr;
 
 namespace EllaFen

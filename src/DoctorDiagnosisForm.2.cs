@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using System.Collections;
 using EllaFen.FileMgr;
 using EllaFen.Utility;
-using EllaFen.NetCore;
-using EllaFen.NetCore.Structure;
 using Emgu.CV;
 using Emgu.CV.Structure;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Emgu.CV;
 using Emgu.CV.CvEnum;
 using Emgu.CV.Structure;
-using Emgu.CV.Util;
 using Ghostscript.NET;
 using Ghostscript.NET.Rasterizer;
 using Ellafen_ImgProc;

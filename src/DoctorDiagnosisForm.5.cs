@@ -14,7 +14,6 @@ using Emgu.CV.CvEnum;
 using Emgu.CV.Structure;
 
 using Ellafen_ImgProc;
-using PatientInfoReceived;
 using Ionic.Zip;
 
 

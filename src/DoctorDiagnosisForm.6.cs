@@ -266,13 +266,5 @@ namespace EllaFen
             e.Graphics.DrawString(TabControl_Diagnosis.TabPages[e.Index].Text, textFont, whiteBrush, rect2, stringFormat);
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -9,7 +9,6 @@ using System.Media;
 using System.Net.NetworkInformation;
 using System.IO.Ports;
 using SimpleWifi;
-using SimpleWifi.Win32;
 
 namespace EllaFen {
     public partial class DoctorDiagnosisForm : Form {
@@ -29,6 +28,11 @@ namespace EllaFen {
             /// Struct copies share this one list; it stays null until assigned.
             /// </summary>
             public List<Point> ItemContour;
+
+            public static class Style
+            {
+                public const int line = 0, circle = 1, rect = 2, polyLine = 3, text = 4;
+            }
         }
     }
 }

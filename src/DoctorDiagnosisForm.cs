@@ -11,11 +11,9 @@ using System.Drawing.Printing;
 
 using System.Data.SqlClient;
 
-using EllaFen.Language;
 using EllaFen.Utility;
 using EllaFen.FileMgr;
 using Ellafen_ImgProc;
-using Ellafen_EmguCV_ImgProc;
 using System.Drawing.Imaging;
 using Emgu.CV.Structure;
 
@@ -144,7 +142,6 @@ namespace EllaFen
 
         #region Controls
 
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel Panel_Top;
         private System.Windows.Forms.Button Button_Save;
         private System.Windows.Forms.Panel Panel_Seperate1;

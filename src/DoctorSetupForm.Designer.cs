@@ -112,7 +112,7 @@ namespace EllaFen
             // PictureBox_Reject
             // 
             this.PictureBox_Reject.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(24)))), ((int)(((byte)(32)))), ((int)(((byte)(43)))));
-            this.PictureBox_Reject.Image = global::GartaRen.UseImage.Diagnosis_fail;
+            this.PictureBox_Reject.Image = global::EllaFen.UseImage.Diagnosis_fail;
             this.PictureBox_Reject.Location = new System.Drawing.Point(32, 15);
             this.PictureBox_Reject.Margin = new System.Windows.Forms.Padding(1, 2, 1, 2);
             this.PictureBox_Reject.Name = "PictureBox_Reject";
@@ -166,7 +166,7 @@ namespace EllaFen
             // 
             // PictureBox_Normal
             // 
-            this.PictureBox_Normal.Image = global::GartaRen.UseImage.Diagnosis_Normal;
+            this.PictureBox_Normal.Image = global::EllaFen.UseImage.Diagnosis_Normal;
             this.PictureBox_Normal.Location = new System.Drawing.Point(32, 15);
             this.PictureBox_Normal.Margin = new System.Windows.Forms.Padding(1, 2, 1, 2);
             this.PictureBox_Normal.Name = "PictureBox_Normal";
@@ -221,7 +221,7 @@ namespace EllaFen
             // PictureBox_AbNormal
             // 
             this.PictureBox_AbNormal.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(24)))), ((int)(((byte)(32)))), ((int)(((byte)(43)))));
-            this.PictureBox_AbNormal.Image = global::GartaRen.UseImage.Diagnosis_sick;
+            this.PictureBox_AbNormal.Image = global::EllaFen.UseImage.Diagnosis_sick;
             this.PictureBox_AbNormal.Location = new System.Drawing.Point(32, 15);
             this.PictureBox_AbNormal.Margin = new System.Windows.Forms.Padding(1, 2, 1, 2);
             this.PictureBox_AbNormal.Name = "PictureBox_AbNormal";
@@ -259,7 +259,7 @@ namespace EllaFen
             // 
             this.Button_Back.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.Button_Back.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(207)))), ((int)(((byte)(243)))));
-            this.Button_Back.BackgroundImage = global::GartaRen.UseImage.Back2;
+            this.Button_Back.BackgroundImage = global::EllaFen.UseImage.Back2;
             this.Button_Back.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.Button_Back.Dock = System.Windows.Forms.DockStyle.Left;
             this.Button_Back.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(207)))), ((int)(((byte)(243)))));

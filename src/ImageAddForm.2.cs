@@ -5,12 +5,6 @@ using System.Drawing;
 
 namespace EllaFen {
     public partial class ImageAddForm : Form {
-        /// <summary>
-        /// This field is static, so the selected division is shared by every instance of the form.
-        /// The code compares it against "eye", "skin", "ENT", "ear", "nose", "throat", "general"
-        /// and "oral".
-        /// </summary>
-        static string m_strSelectDivision = "";
 
         /// <summary>
         /// The controls are detached from their containers first, then the images and controls are

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.CV.Util;
-using Emgu.CV.UI;
 using EllaFen.Utility;
 
 namespace EllaFen

@@ -1,5 +1,4 @@
 using EllaFen.FileMgr;
-using EllaFen.Language;
 using EllaFen.Utility;
 using Ghostscript.NET;
 using Ghostscript.NET.Rasterizer;
@@ -30,15 +29,6 @@ namespace EllaFen
 
         private const int MinImgPanelCnt = 0;
 
-        private string m_strOralPos;
-        /// <summary>
-        /// Static, so it is shared by every instance of this form. It must be set before the
-        /// diagnosis button is clicked, since a null value throws at the first Equals. Comparisons
-        /// below are exact and case-sensitive.
-        /// </summary>
-        private static string m_strSelectDivision;
-        private static int m_nMemberID;
-        private static int m_nDoctorID;
         #endregion
         #region Event
 

@@ -8,9 +8,7 @@ using System.Security.Cryptography;
 using Microsoft.Win32.SafeHandles;
 using Ghostscript.NET;
 using Ghostscript.NET.Rasterizer;
-using Ghostscript.NET.Viewer;
 using System.Runtime.CompilerServices; // For the CallerMemberName attribute
-using Ghostscript.NET.Processor;
 using System.Diagnostics.Contracts;
 using System.Data.Common;
 using System.Net.Http;

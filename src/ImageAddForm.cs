@@ -140,7 +140,7 @@ namespace EllaFen
         private string m_strSaveWiFiFilePath = ""; //Wi-FiSD存檔路徑
         private string m_strSaveWiFiFileLog = ""; //Wi-FiSD log路徑
 
-        private static string m_strSelectDivision; //選取的檢查類別
+        private static string m_strSelectDivision = ""; //選取的檢查類別
         private static int m_nMemberID = 0; //會員ID
 
         private System.Threading.Thread m_WorkThread;

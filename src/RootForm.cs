@@ -9,7 +9,6 @@ using System.Resources;
 using System.Globalization;
 using EllaFen.Utility;
 using EllaFen.FileMgr;
-using EllaFen.NetWork;
 
 namespace EllaFen
 {
@@ -51,6 +50,12 @@ namespace EllaFen
         public static bool m_bHaveImgProcess = false;
         public static bool m_bByPassLicense = false;
         public static string m_RecordCreater = "";
+        public const int SUPPORT_MAX_DIVISION_COUNT = 4;
+
+        /// <summary>
+        /// Output kinds that UserForm hands to ImageReviewForm.
+        /// </summary>
+        public enum OUTPUT_FORM_TYPE { ONLY_PDF, PDF_AND_IMAGE, PDF_ByUser, Image }
 
         /// <summary>
         /// Division state: five on/off flags, how many are on, and the index of the last one on. -1

@@ -1,4 +1,3 @@
-using EllaFen.Dialog;
 using EllaFen.FileMgr;
 using EllaFen.Network;
 using EllaFen.Utility;
@@ -1266,6 +1265,8 @@ namespace EllaFen
             Thread.Sleep(2000);
             Exit();
         }
+
+        private delegate void exit();
 
         /// <summary>
         /// Close must run on the UI thread, so a call from the watcher thread re-enters itself

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using EllaFen.Utility;
-using EllaFen.MsgBoxForm;
 
 using System.Net.Http;
 using System.Net.Http.Headers;

@@ -14,7 +14,6 @@ using SimpleWifi;
 
 using System.Net.Http;
 using System.Drawing.Imaging;
-using EllaFen.Spirometer;
 
 
 
@@ -264,17 +263,6 @@ namespace EllaFen
         #endregion
 
       
-        /// <summary>
-        /// Releases designer components only on explicit disposal, never from the finalizer path.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 
     

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using GA;
 using System.Text;
 using System.Data;
 using System.Net.Http;
@@ -108,7 +107,6 @@ namespace EllaFen
         // 측정 데이터 기록 여부
         private bool m_bSaveMeasureData = true;
 
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel Panel_Top;
         private System.Windows.Forms.Button Button_Back;
         private System.Windows.Forms.ToolTip ToolTip_Hint;

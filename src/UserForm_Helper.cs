@@ -12,8 +12,6 @@ using System.Windows.Forms;
 using System.Net.Http;
 
 using EllaFen.FileMgr;
-using EllaFen.PlatformControl;
-using execute_adb;
 
 namespace EllaFen
 {

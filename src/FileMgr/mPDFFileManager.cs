@@ -2158,7 +2158,7 @@ namespace EllaFen.FileMgr
                     if (i < ListOD.Count)
                     {
                         System.Drawing.Image teImg_right = mImgFileManager.GetImage(m_NowUserData["member_id"].ToString(), m_ImgData[ListOD[i]]["path"].ToString());
-                        iTextSharp.text.Image ms_image_right = iTextSharp.text.Image.GetInstance(teImg_right, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        iTextSharp.text.Image ms_image_right = iTextSharp.text.Image.GetInstance(GetJpegBytes(teImg_right));
                         // ScaleToFit keeps the aspect ratio inside a 200 x 200 point box, so a 640
                         // x 480 photo becomes 200 x 150.
                         ms_image_right.ScaleToFit(200f, 200f);
@@ -2211,7 +2211,7 @@ namespace EllaFen.FileMgr
                     if (i < ListOS.Count)
                     {
                         System.Drawing.Image teImg_left = mImgFileManager.GetImage(m_NowUserData["member_id"].ToString(), m_ImgData[ListOS[i]]["path"].ToString());
-                        iTextSharp.text.Image ms_image_left = iTextSharp.text.Image.GetInstance(teImg_left, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        iTextSharp.text.Image ms_image_left = iTextSharp.text.Image.GetInstance(GetJpegBytes(teImg_left));
                         ms_image_left.ScaleToFit(200f, 200f);
                         ms_image_left.SpacingBefore = 5f;
                         ms_image_left.SpacingAfter = 10f;
@@ -2956,7 +2956,7 @@ namespace EllaFen.FileMgr
                 if (i < ListOS.Count)
                 {
                     System.Drawing.Image teImg_right = mImgFileManager.GetImage(m_NowUserData["member_id"].ToString(), m_ImgData[ListOS[i]]["path"].ToString());
-                    iTextSharp.text.Image ms_image_right = iTextSharp.text.Image.GetInstance(teImg_right, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    iTextSharp.text.Image ms_image_right = iTextSharp.text.Image.GetInstance(GetJpegBytes(teImg_right));
                     ms_image_right.ScaleToFit(200f, 200f);
                     ms_image_right.SpacingBefore = 5f;
                     ms_image_right.SpacingAfter = 10f;
@@ -3001,7 +3001,7 @@ namespace EllaFen.FileMgr
                 if (i < ListOD.Count)
                 {
                     System.Drawing.Image teImg_left = mImgFileManager.GetImage(m_NowUserData["member_id"].ToString(), m_ImgData[ListOD[i]]["path"].ToString());
-                    iTextSharp.text.Image ms_image_left = iTextSharp.text.Image.GetInstance(teImg_left, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    iTextSharp.text.Image ms_image_left = iTextSharp.text.Image.GetInstance(GetJpegBytes(teImg_left));
                     ms_image_left.ScaleToFit(200f, 200f);
                     ms_image_left.SpacingBefore = 5f;
                     ms_image_left.SpacingAfter = 10f;
@@ -3635,7 +3635,7 @@ namespace EllaFen.FileMgr
                 if (i < ListOS.Count)
                 {
                     System.Drawing.Image teImg_right = mImgFileManager.GetImage(m_NowUserData["member_id"].ToString(), m_ImgData[ListOS[i]]["path"].ToString());
-                    iTextSharp.text.Image ms_image_right = iTextSharp.text.Image.GetInstance(teImg_right, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    iTextSharp.text.Image ms_image_right = iTextSharp.text.Image.GetInstance(GetJpegBytes(teImg_right));
                     ms_image_right.ScaleToFit(200f, 200f);
                     ms_image_right.SpacingBefore = 5f;
                     ms_image_right.SpacingAfter = 10f;
@@ -3681,7 +3681,7 @@ namespace EllaFen.FileMgr
                 if (i < ListOD.Count)
                 {
                     System.Drawing.Image teImg_left = mImgFileManager.GetImage(m_NowUserData["member_id"].ToString(), m_ImgData[ListOD[i]]["path"].ToString());
-                    iTextSharp.text.Image ms_image_left = iTextSharp.text.Image.GetInstance(teImg_left, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    iTextSharp.text.Image ms_image_left = iTextSharp.text.Image.GetInstance(GetJpegBytes(teImg_left));
                     ms_image_left.ScaleToFit(200f, 200f);
                     ms_image_left.SpacingBefore = 5f;
                     ms_image_left.SpacingAfter = 10f;
@@ -4294,7 +4294,7 @@ namespace EllaFen.FileMgr
                 if (i < ListOS.Count)
                 {
                     System.Drawing.Image teImg_right = mImgFileManager.GetImage(m_NowUserData["member_id"].ToString(), m_ImgData[ListOS[i]]["path"].ToString());
-                    iTextSharp.text.Image ms_image_right = iTextSharp.text.Image.GetInstance(teImg_right, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    iTextSharp.text.Image ms_image_right = iTextSharp.text.Image.GetInstance(GetJpegBytes(teImg_right));
                     ms_image_right.ScaleToFit(200f, 200f);
                     ms_image_right.SpacingBefore = 5f;
                     ms_image_right.SpacingAfter = 10f;
@@ -4338,7 +4338,7 @@ namespace EllaFen.FileMgr
                 if (i < ListOD.Count)
                 {
                     System.Drawing.Image teImg_left = mImgFileManager.GetImage(m_NowUserData["member_id"].ToString(), m_ImgData[ListOD[i]]["path"].ToString());
-                    iTextSharp.text.Image ms_image_left = iTextSharp.text.Image.GetInstance(teImg_left, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    iTextSharp.text.Image ms_image_left = iTextSharp.text.Image.GetInstance(GetJpegBytes(teImg_left));
                     ms_image_left.ScaleToFit(200f, 200f);
                     ms_image_left.SpacingBefore = 5f;
                     ms_image_left.SpacingAfter = 10f;
@@ -4951,7 +4951,7 @@ namespace EllaFen.FileMgr
                 if (i < ListOS.Count)
                 {
                     System.Drawing.Image teImg_right = mImgFileManager.GetImage(m_NowUserData["member_id"].ToString(), m_ImgData[ListOS[i]]["path"].ToString());
-                    iTextSharp.text.Image ms_image_right = iTextSharp.text.Image.GetInstance(teImg_right, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    iTextSharp.text.Image ms_image_right = iTextSharp.text.Image.GetInstance(GetJpegBytes(teImg_right));
                     ms_image_right.ScaleToFit(200f, 200f);
                     ms_image_right.SpacingBefore = 5f;
                     ms_image_right.SpacingAfter = 10f;
@@ -4993,7 +4993,7 @@ namespace EllaFen.FileMgr
                 if (i < ListOD.Count)
                 {
                     System.Drawing.Image teImg_left = mImgFileManager.GetImage(m_NowUserData["member_id"].ToString(), m_ImgData[ListOD[i]]["path"].ToString());
-                    iTextSharp.text.Image ms_image_left = iTextSharp.text.Image.GetInstance(teImg_left, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    iTextSharp.text.Image ms_image_left = iTextSharp.text.Image.GetInstance(GetJpegBytes(teImg_left));
                     ms_image_left.ScaleToFit(200f, 200f);
                     ms_image_left.SpacingBefore = 5f;
                     ms_image_left.SpacingAfter = 10f;
@@ -5303,7 +5303,7 @@ namespace EllaFen.FileMgr
             // 添加MiiS logo
             System.Drawing.Image teImg_left = UseImage.logo;
             teImg_left = UseImage.logo;
-            Image image = Image.GetInstance(teImg_left, System.Drawing.Imaging.ImageFormat.Jpeg);
+            Image image = Image.GetInstance(GetJpegBytes(teImg_left));
             // ScaleToFit keeps the aspect ratio inside 120 x 60 points, so a 300 x 100 logo
             // becomes 120 x 40.
             image.ScaleToFit(120f, 60f);
@@ -5324,7 +5324,7 @@ namespace EllaFen.FileMgr
             iTextSharp.text.Image image1 = null;
             if (teImg_right != null)
             {
-                image1 = Image.GetInstance(teImg_right, System.Drawing.Imaging.ImageFormat.Jpeg);
+                image1 = Image.GetInstance(GetJpegBytes(teImg_right));
                 image1.ScaleToFit(120f, 60f);
 
                 image1.SetAbsolutePosition(50f, 760f); //Absolute position in the document
@@ -5394,5 +5394,17 @@ namespace EllaFen.FileMgr
         #endregion
 
         #endregion
+
+        /// <summary>
+        /// The image as JPEG bytes, the form that iTextSharp's Image.GetInstance takes.
+        /// </summary>
+        private static byte[] GetJpegBytes(System.Drawing.Image img)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            {
+                img.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                return ms.ToArray();
+            }
+        }
     }
 }

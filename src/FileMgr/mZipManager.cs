@@ -1,7 +1,6 @@
 using System;
 using Ionic.Zip;
 using EllaFen.FileMgr;
-using EllaFen.DB;
 using EllaFen.Utility;
 
 namespace EllaFen.FileMgr

@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
+using EllaFen.Utility;
 
 namespace EllaFen.Network
 {
     /// <summary>
-    /// Wraps the card's HTTP commands at the fixed host ezshare.card. Every method returns false or
+    /// Wraps the card's HTTP commands at the host of GetCardHost. Every method returns false or
     /// an empty list when the card does not answer, never null.
     /// </summary>
     class mEzShareManager
@@ -17,13 +18,22 @@ namespace EllaFen.Network
         }
 
         /// <summary>
+        /// The card's host[:port], from the registry setting EZShareURL; "ezshare.card" when unset.
+        /// </summary>
+        private static string GetCardHost()
+        {
+            string strHost = mRegeditManager.GetString(RootForm.m_strProductName, "EZShareURL");
+            return mUtilityManager.IsEmptyString(strHost) ? "ezshare.card" : strHost;
+        }
+
+        /// <summary>
         /// True only means the card sent a non-empty reply. The login and MAC fields are set to ""
         /// when their tags are missing.
         /// </summary>
         public bool CheckLogin(ref EzSahreLoginData data)
         {
             // The password goes into the query string as is, without URL encoding.
-            string url = "http://ezshare.card/publicdir/sendurl?client=1&password=" + m_strPassword;
+            string url = "http://" + GetCardHost() + "/publicdir/sendurl?client=1&password=" + m_strPassword;
 
             string strResponse = mHttpManager.GetResponse_EZShare(url);
             if (strResponse.Equals(""))
@@ -39,7 +49,7 @@ namespace EllaFen.Network
         {
             List<string> listFolder = new List<string>();
 
-            string url = "http://ezshare.card/client?command=GetFolders&FolderType=0";
+            string url = "http://" + GetCardHost() + "/client?command=GetFolders&FolderType=0";
 
             string strResponse = mHttpManager.GetResponse_EZShare(url);
             if (strResponse.Equals(""))
@@ -85,7 +95,7 @@ namespace EllaFen.Network
             if (!isFolderExist)
                 return listData;
 
-            string url = "http://ezshare.card/client?command=GetFiles&folderDir=" + strFolder + "&showFileType=0";
+            string url = "http://" + GetCardHost() + "/client?command=GetFiles&folderDir=" + strFolder + "&showFileType=0";
 
             string strResponse = mHttpManager.GetResponse_EZShare(url);
             if (strResponse.Equals(""))

@@ -6,12 +6,21 @@ using EllaFen.Utility;
 namespace EllaFen.Network
 {
     /// <summary>
-    /// Every request goes to one fixed card address built into the URLs below.
+    /// Every request goes to the card address of GetCardHost.
     /// </summary>
     class mKCardManager
     {
         #region General
             public mKCardManager() { }
+
+            /// <summary>
+            /// The card's host[:port], from the registry setting KCardURL; "192.168.1.1" when unset.
+            /// </summary>
+            private static string GetCardHost()
+            {
+                string strHost = mRegeditManager.GetString(RootForm.m_strProductName, "KCardURL");
+                return mUtilityManager.IsEmptyString(strHost) ? "192.168.1.1" : strHost;
+            }
         #endregion
         #region function
             /// <summary>
@@ -21,7 +30,7 @@ namespace EllaFen.Network
             /// <returns>login result</returns>
             public bool CheckLogin(ref KCardLoginData data)
             {
-                string realURL = "http://192.168.1.1/cgi-bin/kcard_status.pl";
+                string realURL = "http://" + GetCardHost() + "/cgi-bin/kcard_status.pl";
                 string srcResponseString = mHttpManager.GetResponse_MCard(realURL);
                 // Login counts as successful only if a MAC address can be parsed from the status
                 // page. strLogin is set to the strings "1" or "0".
@@ -39,7 +48,7 @@ namespace EllaFen.Network
             /// </summary>
             public List<string> GetFolder()
             {
-                string realURL = "http://192.168.1.1/cgi-bin/wifi_filelist?fn=/mnt/sd/DCIM/";
+                string realURL = "http://" + GetCardHost() + "/cgi-bin/wifi_filelist?fn=/mnt/sd/DCIM/";
                 string srcResponseString = mHttpManager.GetResponse_MCard(realURL);
                 if (srcResponseString.Equals(""))
                     return new List<string>();
@@ -53,7 +62,7 @@ namespace EllaFen.Network
             public List<string> GetFileList(string strFolder)
             {
                 // strFolder is inserted into the URL as is, without escaping.
-                string realURL = "http://192.168.1.1/cgi-bin/wifi_filelist?fn=/mnt/sd/DCIM/" + strFolder + "/";
+                string realURL = "http://" + GetCardHost() + "/cgi-bin/wifi_filelist?fn=/mnt/sd/DCIM/" + strFolder + "/";
                 string srcResponseString = mHttpManager.GetResponse_MCard(realURL);
                 if (srcResponseString.Equals(""))
                     return new List<string>();
@@ -73,7 +82,7 @@ namespace EllaFen.Network
                 // Listing uses the fn query with the /mnt/sd mount path, while download fetches
                 // the file directly under /sd. Empty arguments are rejected before any request is
                 // made.
-                string realURL = "http://192.168.1.1/sd/DCIM/" + strFolder + "/" + strImgName;
+                string realURL = "http://" + GetCardHost() + "/sd/DCIM/" + strFolder + "/" + strImgName;
                 bool  bRlt = mHttpManager.DownloadFile_KCard(realURL, strDesName);
                 return bRlt;
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using EllaFen.Network;
-using EllaFen.DB;
 
 namespace EllaFen.Network
 {
