@@ -1575,6 +1575,8 @@ namespace EllaFen
         /// </summary>
         private void RootForm_Shown(object sender, EventArgs e)
         {
+            // Start-up runs once: Mono raises Shown again at every later Show().
+            this.Shown -= RootForm_Shown;
             // The menu stays hidden through all the start-up dialogs and is shown only at the end,
             // after every check has passed.
             this.Hide();

@@ -28,7 +28,7 @@ namespace EllaFen.Utility
             }
             // Registry.GetValue returns null for a missing key, so the project key is checked for
             // first.
-            if (!objRegCompanyNameKey.GetSubKeyNames().Contains(strProjectName))
+            if (!objRegCompanyNameKey.GetSubKeyNames().Contains(strProjectName, StringComparer.OrdinalIgnoreCase))
             {
                 objRegCompanyNameKey.Close();
                 return "";
@@ -53,7 +53,7 @@ namespace EllaFen.Utility
                 return false;
             }
 
-            if (!objRegSoftwareKey.GetSubKeyNames().Contains(m_strComapnyName))
+            if (!objRegSoftwareKey.GetSubKeyNames().Contains(m_strComapnyName, StringComparer.OrdinalIgnoreCase))
             {
                 objRegSoftwareKey.CreateSubKey(m_strComapnyName);
             }
@@ -67,7 +67,7 @@ namespace EllaFen.Utility
                  return false;
              }
 
-             if (!objRegCompanyNameKey.GetSubKeyNames().Contains(strProjectName))
+             if (!objRegCompanyNameKey.GetSubKeyNames().Contains(strProjectName, StringComparer.OrdinalIgnoreCase))
              {
                  objRegCompanyNameKey.CreateSubKey(strProjectName);
              }
@@ -98,7 +98,7 @@ namespace EllaFen.Utility
                 return true;
             }
 
-            if (objRegCompanyNameKey.GetSubKeyNames().Contains(strProjectName))
+            if (objRegCompanyNameKey.GetSubKeyNames().Contains(strProjectName, StringComparer.OrdinalIgnoreCase))
             {
                 objRegCompanyNameKey.DeleteSubKey(strProjectName);
             }

@@ -1,0 +1,51 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+using EllaFen.Utility;
+using Xunit;
+
+namespace EllaFen.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void FreshStartGoesThroughLanguageTrialAndLoginToMenu()
+        {
+            App.Reset();
+            RootForm root = App.StartToMenu();
+            Assert.Equal("ENG", RootForm.m_LangType);
+            Assert.True(App.On(root, () => App.Field<Panel>(root, "Panel_User").Visible));
+            Assert.False(App.On(root, () => App.Field<Panel>(root, "Panel_Doctor").Visible));
+            Assert.Equal("unknown", RootForm.m_RecordCreater);
+            App.Stop();
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefused()
+        {
+            App.Reset();
+            App.Start();
+            App.Click(App.WaitFor<LangSelectForm>(), "Button_ENG");
+            App.Click(App.WaitFor<LicenseForm>(), "Button_Test");
+            App.Login("guest", "wrong");
+            Assert.Equal(RootForm.m_LangList.GetString("Form_Login_LoginNG"), App.Answer());
+            App.Login("guest", "guest");
+            App.WaitFor<RootForm>();
+            App.Stop();
+        }
+
+        [Fact]
+        public void TrialIsRefusedOnceItIsOver()
+        {
+            App.Reset();
+            App.SetSetting("CreateDate", mCryptManager.EncryptString(DateTime.Now.AddDays(-31).ToString("yyyyMMdd", CultureInfo.InvariantCulture), 1));
+            App.Start();
+            App.Click(App.WaitFor<LangSelectForm>(), "Button_ENG");
+            LicenseForm license = App.WaitFor<LicenseForm>();
+            App.Click(license, "Button_Test");
+            Assert.Equal(RootForm.m_LangList.GetString("Form_Lience_OutDay"), App.Answer());
+            Assert.True(App.On(license, () => license.Visible));
+            App.Stop();
+        }
+    }
+}
