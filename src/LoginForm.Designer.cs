@@ -22,6 +22,7 @@ namespace EllaFen
             this.TextBox_Password = new System.Windows.Forms.TextBox();
             this.Button_OK = new System.Windows.Forms.Button();
             this.Button_Cancel = new System.Windows.Forms.Button();
+            this.Button_GetUser = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox_Logo)).BeginInit();
             this.SuspendLayout();
             // 
@@ -110,6 +111,20 @@ namespace EllaFen
             this.Button_Cancel.UseVisualStyleBackColor = false;
             this.Button_Cancel.Click += new System.EventHandler(this.Button_Cancel_Click);
             // 
+            // Button_GetUser
+            // 
+            this.Button_GetUser.BackColor = System.Drawing.Color.FromArgb(24, 32, 43);
+            this.Button_GetUser.FlatAppearance.BorderSize = 0;
+            this.Button_GetUser.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.Button_GetUser.Font = new System.Drawing.Font("微軟正黑體", 9F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+            this.Button_GetUser.ForeColor = System.Drawing.Color.FromArgb(99, 207, 243);
+            this.Button_GetUser.Location = new System.Drawing.Point(12, 180);
+            this.Button_GetUser.Name = "Button_GetUser";
+            this.Button_GetUser.Size = new System.Drawing.Size(130, 34);
+            this.Button_GetUser.TabIndex = 7;
+            this.Button_GetUser.UseVisualStyleBackColor = false;
+            this.Button_GetUser.Click += new System.EventHandler(this.Button_GetUser_Click);
+            // 
             // LoginForm
             // 
             this.AcceptButton = this.Button_OK;
@@ -125,6 +140,7 @@ namespace EllaFen
             this.Controls.Add(this.TextBox_Password);
             this.Controls.Add(this.Button_OK);
             this.Controls.Add(this.Button_Cancel);
+            this.Controls.Add(this.Button_GetUser);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -138,6 +154,7 @@ namespace EllaFen
 
         private System.Windows.Forms.PictureBox PictureBox_Logo;
         private System.Windows.Forms.Label Label_User;
+        private System.Windows.Forms.Button Button_GetUser;
         private System.Windows.Forms.TextBox TextBox_User;
         private System.Windows.Forms.Label Label_Password;
         private System.Windows.Forms.TextBox TextBox_Password;

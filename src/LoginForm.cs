@@ -32,6 +32,7 @@ namespace EllaFen
             Label_Password.Text = RootForm.m_LangList.GetString("Form_Login_Label_Password");
             Button_OK.Text = RootForm.m_LangList.GetString("Form_Login_Button_OK");
             Button_Cancel.Text = RootForm.m_LangList.GetString("Form_Login_Button_Cancel");
+            Button_GetUser.Text = RootForm.m_LangList.GetString("Form_Lience_Title2");
         }
 
         public void ConstuctUI()
@@ -78,6 +79,18 @@ namespace EllaFen
 
             this.DialogResult = DialogResult.OK;
             Close();
+        }
+
+        /// <summary>
+        /// The licence dialog's mode 1 shows the administrator account for the registered serial.
+        /// </summary>
+        private void Button_GetUser_Click(object sender, EventArgs e)
+        {
+            if (m_LicenseForm != null)
+            {
+                m_LicenseForm.ConstuctUI(1);
+                m_LicenseForm.ShowDialog();
+            }
         }
 
         private void Button_Cancel_Click(object sender, EventArgs e)

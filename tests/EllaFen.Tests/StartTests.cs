@@ -35,6 +35,30 @@ namespace EllaFen.Tests
         }
 
         [Fact]
+        public void LoginLeadsToTheAdministratorAccountForTheStoredSerial()
+        {
+            App.Reset();
+            App.SetSetting("sn", "1111222233334444");
+            App.Start();
+            App.Click(App.WaitFor<LangSelectForm>(), "Button_ENG");
+            App.Click(App.WaitFor<LicenseForm>(), "Button_Test");
+            LoginForm login = App.WaitFor<LoginForm>();
+            new EllaFen.FileMgr.mSQLiteControl().SetData("INSERT INTO ManagerRecord(fname, id, password, level, addImg, diagnosis, manage) values('Boss', 'boss', 'pw1', 1, 1, 1, 1)", new System.Collections.Hashtable());
+            App.Click(login, "Button_GetUser");
+            LicenseForm license = App.WaitFor<LicenseForm>();
+            string[] parts = { "1111", "2222", "3333", "4444" };
+            for (int i = 0; i < 4; i++) App.SetText(license, "TextBox_SN" + (i + 1), parts[i]);
+            App.Click(license, "Button_GetUser");
+            string strMsg = App.Answer();
+            Assert.Contains("boss", strMsg);
+            Assert.Contains("pw1", strMsg);
+            App.Until(() => !App.On(license, () => license.Visible));
+            App.Login("boss", "pw1");
+            App.WaitFor<RootForm>();
+            App.Stop();
+        }
+
+        [Fact]
         public void TrialIsRefusedOnceItIsOver()
         {
             App.Reset();
