@@ -17,7 +17,10 @@ namespace EllaFen.Tests
             Assert.True(App.On(root, () => App.Field<Panel>(root, "Panel_User").Visible));
             Assert.False(App.On(root, () => App.Field<Panel>(root, "Panel_Doctor").Visible));
             Assert.Equal("unknown", RootForm.m_RecordCreater);
-            App.Stop();
+
+            root.BeginInvoke((MethodInvoker)delegate { root.Close(); });
+            Assert.Equal(RootForm.m_LangList.GetString("Strings_Close_Msg"), App.Answer(DialogResult.Yes));
+            App.Until(() => !App.Running);
         }
 
         [Fact]
