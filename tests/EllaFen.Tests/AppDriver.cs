@@ -17,6 +17,7 @@ namespace EllaFen.Tests
     {
         private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         private static Thread s_UiThread;
+        private static Exception s_Error;
 
         public static string ExeDir
         {
@@ -34,7 +35,9 @@ namespace EllaFen.Tests
                 if (Directory.Exists(strPath)) Directory.Delete(strPath, true);
             }
             File.Delete(Path.Combine(ExeDir, "Params", "Setup.ini"));
-            RootForm.m_bClose = false;
+            // A new process starts with RootForm's static fields as declared; the program's exit
+            // clears some of them.
+            typeof(RootForm).TypeInitializer.Invoke(null, null);
             SetSetting("SNURL", "127.0.0.1");
         }
 
@@ -54,7 +57,12 @@ namespace EllaFen.Tests
             Stop();
             Directory.SetCurrentDirectory(ExeDir);
             MethodInfo main = typeof(RootForm).Assembly.GetType("EllaFen.Program").GetMethod("Main", All);
-            s_UiThread = new Thread(() => main.Invoke(null, null));
+            s_Error = null;
+            s_UiThread = new Thread(() =>
+            {
+                try { main.Invoke(null, null); }
+                catch (Exception ex) { s_Error = ex; }
+            });
             s_UiThread.SetApartmentState(ApartmentState.STA);
             s_UiThread.IsBackground = true;
             s_UiThread.Start();
@@ -128,7 +136,7 @@ namespace EllaFen.Tests
             while (!condition())
             {
                 if (DateTime.Now > end)
-                    throw new TimeoutException("Waited for " + strWhat + "; open: " + string.Join(", ", OpenForms().Select(f => f.GetType().Name + (f.Visible ? "" : "(hidden)"))));
+                    throw new TimeoutException("Waited for " + strWhat + "; open: " + string.Join(", ", OpenForms().Select(f => f.GetType().Name + (f.Visible ? "" : "(hidden)"))) + (s_Error != null ? "; the program threw " + s_Error : ""));
                 Thread.Sleep(100);
             }
         }
