@@ -126,8 +126,21 @@ namespace EllaFen.Tests
         public static T WaitFor<T>(int nTimeout = 30000) where T : Form
         {
             T found = null;
-            Until(() => (found = OpenForms().OfType<T>().FirstOrDefault(f => f.IsHandleCreated && On(f, () => f.Visible))) != null, nTimeout, typeof(T).Name);
+            Until(() => (found = OpenForms().OfType<T>().FirstOrDefault(f => IsShown(f))) != null, nTimeout, typeof(T).Name);
             return found;
+        }
+
+        /// <summary>True while the form has a window and shows it.</summary>
+        public static bool IsShown(Form f)
+        {
+            try
+            {
+                return f.IsHandleCreated && On(f, () => f.Visible);
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
+            }
         }
 
         public static void Until(Func<bool> condition, int nTimeout = 30000, string strWhat = "condition")
@@ -202,6 +215,8 @@ namespace EllaFen.Tests
             string strText = On(box, () => Convert.ToString(Field(box, "msgbox_text")));
             On(box, () => { box.DialogResult = result; });
             Until(() => !OpenForms().Contains(box), 10000, "the message box to close");
+            // Let the code that showed the box go on before the test acts again.
+            Thread.Sleep(500);
             return strText;
         }
     }

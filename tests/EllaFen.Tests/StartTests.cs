@@ -55,7 +55,7 @@ namespace EllaFen.Tests
             string strMsg = App.Answer();
             Assert.Contains("boss", strMsg);
             Assert.Contains("pw1", strMsg);
-            App.Until(() => !App.On(license, () => license.Visible));
+            App.Until(() => !App.IsShown(license));
             App.Login("boss", "pw1");
             App.WaitFor<RootForm>();
             App.Stop();
@@ -71,7 +71,7 @@ namespace EllaFen.Tests
             LicenseForm license = App.WaitFor<LicenseForm>();
             App.Click(license, "Button_Test");
             Assert.Equal(RootForm.m_LangList.GetString("Form_Lience_OutDay"), App.Answer());
-            Assert.True(App.On(license, () => license.Visible));
+            Assert.True(App.IsShown(license));
             App.Stop();
         }
     }
