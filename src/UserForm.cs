@@ -668,6 +668,23 @@ namespace EllaFen
             this.Button_SelectImg.Visible = false;
             this.Button_Report.Visible = false;
             this.Button_Upload.Visible = false;
+
+            SetSearchUI(true);
+        }
+
+        /// <summary>
+        /// With no patient loaded, the member boxes take the terms of Button_Search_Click and its
+        /// button shows; loading a patient locks them again. Clear leads back to the search.
+        /// </summary>
+        private void SetSearchUI(bool bSearch)
+        {
+            TextBox[] SearchBoxes = { TextBox_Name, TextBox_ID, TextBox_MedicalID, TextBox_Cellphone, TextBox_DeptID, TextBox_Dept1, TextBox_Dept2 };
+            for (int i = 0; i < SearchBoxes.Length; i++)
+            {
+                SearchBoxes[i].ReadOnly = !bSearch;
+            }
+            this.Button_Search.Visible = bSearch;
+            this.Button_Clear.Visible = true;
         }
     }
 }

@@ -55,6 +55,7 @@ namespace EllaFen
         public void SetNowMemberID(int nID)
         {
             m_nNowMemberID = nID;
+            SetSearchUI(false);
 
             LoadMemberData();
             UpdateMemberUI();
