@@ -778,11 +778,12 @@ namespace EllaFen
         // 點擊報告按鈕
         private void Button_Report_Click(object sender, EventArgs e)
         {
-            // The handler expects MouseEventArgs, and only the left button acts.
-            MouseEventArgs me = (MouseEventArgs)e;
+            // A keyboard click (and under Mono every click) brings plain EventArgs and acts like
+            // the left button; a mouse click acts only with the left button.
+            MouseEventArgs me = e as MouseEventArgs;
 
             // 滑鼠左鍵
-            if (me.Button == MouseButtons.Left)
+            if ((me == null) || (me.Button == MouseButtons.Left))
             {
                 // Mode B offers the PDF menu at the cursor; other modes go straight to exporting
                 // images.
