@@ -87,10 +87,9 @@ namespace EllaFen
 
         public void ConstructUI()
         {
-            // The opener is the active form when its button was pressed: UserSelectForm or UserForm.
-            m_BackForm = Form.ActiveForm;
-            if (!(m_BackForm is UserSelectForm))
-            { m_BackForm = m_UserForm; }
+            // The opener is the form still shown when its button was pressed: UserForm, or else the
+            // patient list (Form.ActiveForm stays unset under Mono without a window manager).
+            m_BackForm = m_UserForm.Visible ? (Form)m_UserForm : Application.OpenForms["UserSelectForm"];
 
             m_strUserImgPath = "";
             TextBox_Name.Text = "";
