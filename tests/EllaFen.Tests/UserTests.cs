@@ -242,7 +242,7 @@ namespace EllaFen.Tests
             try
             {
                 // Mode A marks the uploaded images.
-                UserForm user = OpenWithVisits(false);
+                UserForm user = OpenWithVisits("A", false);
                 Assert.Empty(Marks(user, "FlowLayoutPanel_Fundus_Right"));
                 PickDate(user, "ListView_Date_Eye", 1);
                 Assert.Equal(new[] { true }, Marks(user, "FlowLayoutPanel_Fundus_Right"));
@@ -251,8 +251,7 @@ namespace EllaFen.Tests
                 Assert.EndsWith("1", Text(user, "Label_Fundus_Left"));
 
                 // Mode B marks the reviewed ones; the skin tab shows its own visits.
-                RootForm.m_strSoftwareMode = "B";
-                user = OpenWithVisits(true);
+                user = OpenWithVisits("B", true);
                 App.On(user, () => { Get<TabControl>(user, "TabControl_Division").SelectedTab = Get<TabPage>(user, "TabPage_Skin"); });
                 Assert.Equal(new[] { s_strToday, Past }, DateRows(user, "ListView_Date_Skin"));
                 Assert.Empty(Marks(user, "FlowLayoutPanel_SkinImg"));
@@ -267,9 +266,10 @@ namespace EllaFen.Tests
         }
 
         // This build turns on the eye division only (RootForm's constructor); bSkin also turns on skin.
-        private static UserForm OpenWithVisits(bool bSkin)
+        private static UserForm OpenWithVisits(string strMode, bool bSkin)
         {
             App.Reset();
+            RootForm.m_strSoftwareMode = strMode;
             RootForm root = App.StartToMenu();
             ((bool[])typeof(RootForm).GetField("m_bDivision", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))[1] = bSkin;
             int nAlice = AddPatient("Alice", "A123456789", "MED12345", "0911222333", "D1", "Unit");
