@@ -57,7 +57,7 @@ namespace EllaFen
 
             // 更新選擇欄位底色
             m_ImgPanelList[m_nNowSelectIndex].BackColor = Color.LightBlue;
-            SelectImgID = Convert.ToInt32(m_ImgData[m_nNowSelectIndex]["image_id"].ToString());
+            SelectImgID = m_ImgIndexList[m_nNowSelectIndex];
 
             // The picture box shows the full-resolution original, not the half-size working image.
             PictureBox_Img.Image = m_ImgList[m_nNowSelectIndex];
