@@ -36,10 +36,9 @@ namespace EllaFen
                 {
                     for (int j = 0; j < m_NormalStringList.Count; ++j)
                     {
-                        // A box is ticked when its description appears anywhere in the saved text,
-                        // not only when it matches exactly. If "mild edema" was saved, both
-                        // "edema" and "mild edema" get ticked.
-                        if (true == strOk.Contains(m_NormalStringList[j]))
+                        // A box is ticked when its description is one of the saved lines, so a
+                        // saved "mild edema" does not tick "edema".
+                        if (true == strOk.Split(new string[] { "\r\n" }, StringSplitOptions.None).Contains(m_NormalStringList[j]))
                         {
                             m_RltNormalList[i][j] = true;
                         }
@@ -63,7 +62,7 @@ namespace EllaFen
                 {
                     for (int j = 0; j < m_AbNormalStringList.Count; ++j)
                     {
-                        if (true == strNg.Contains(m_AbNormalStringList[j]))
+                        if (true == strNg.Split(new string[] { "\r\n" }, StringSplitOptions.None).Contains(m_AbNormalStringList[j]))
                         {
                             m_RltAbNormalList[i][j] = true;
                         }
@@ -85,7 +84,7 @@ namespace EllaFen
                 {
                     for (int j = 0; j < m_RejectStringList.Count; ++j)
                     {
-                        if (true == strReject.Contains(m_RejectStringList[j]))
+                        if (true == strReject.Split(new string[] { "\r\n" }, StringSplitOptions.None).Contains(m_RejectStringList[j]))
                         {
                             m_RltRejectList[i][j] = true;
                         }
