@@ -182,11 +182,12 @@ namespace EllaFen
 
             if (m_bDrawLine == true || m_bDrawCircle == true || m_bDrawRect == true || m_bAddText == true || m_bHandDraw == true || m_bZoom == true)
             {
-                // When iResetCursor is 1, the pointer coordinates are halved for this one move
-                // only. The value then becomes 2, and later moves use the coordinates unscaled.
+                // When iResetCursor is 1, the point is halved for this one move only, if the full-size
+                // photo is still shown. The value then becomes 2, and later moves are unscaled.
                 if (iResetCursor == 1)
                 {
-                    Utilities.ConvertCoordinates(PictureBox_Img, out x, out y, e.X / 2, e.Y / 2);
+                    Utilities.ConvertCoordinates(PictureBox_Img, out x, out y, e.X, e.Y);
+                    if (PictureBox_Img.Image.Width > m_CurrentImgSize.Width) { x /= 2; y /= 2; }
                     iResetCursor = 2;
                 }
                 else

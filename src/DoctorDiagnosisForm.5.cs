@@ -192,7 +192,8 @@ namespace EllaFen
                 if(iResetCursor==0)
                 {
                     iResetCursor = 1;
-                    Utilities.ConvertCoordinates(PictureBox_Img, out x, out y, e.X/2, e.Y/2);
+                    Utilities.ConvertCoordinates(PictureBox_Img, out x, out y, e.X, e.Y);
+                    if (PictureBox_Img.Image.Width > m_CurrentImgSize.Width) { x /= 2; y /= 2; }
                 }
                 else
                 {
