@@ -2781,7 +2781,10 @@ namespace EllaFen
             TabControl tc = sender as TabControl;
             TabPage page = tc.SelectedTab;
             m_nSelectDivision = Convert.ToInt32(page.Tag);
+            // Refilling the boxes must not write back through the tab's selected row.
+            m_bUseUpDown = true;
             ShowDescription(m_nSelectDivision);
+            m_bUseUpDown = false;
             ChangeColor();
             this.Cursor = Cursors.Default;
         }
