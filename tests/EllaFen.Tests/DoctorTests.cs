@@ -189,13 +189,18 @@ namespace EllaFen.Tests
                 DoctorDiagnosisForm diag = OpenCase(root, 2, out nMember, out nRecord);
                 List<CheckBox> normal = Get<List<CheckBox>>(diag, "m_NormalCheckBoxList");
                 List<CheckBox> reject = Get<List<CheckBox>>(diag, "m_RejectCheckBoxList");
+                List<CheckBox> abnormal = Get<List<CheckBox>>(diag, "m_AbNormalCheckBoxList");
                 Assert.Equal(3, normal.Count);
                 Assert.Equal(3, reject.Count);
-                Assert.Equal(4, Get<List<CheckBox>>(diag, "m_AbNormalCheckBoxList").Count);
+                Assert.Equal(4, abnormal.Count);
 
-                // Thumbnail 0 (flow 2): a normal finding, score 4 and a memo.
+                // Thumbnail 0 (flow 2): a normal finding (an abnormal one clears it and back), score 4, a memo.
                 string strFinding = App.On(diag, () => normal[1].Text);
                 App.On(diag, () => { normal[1].Checked = true; });
+                App.On(diag, () => { abnormal[0].Checked = true; });
+                Assert.False(App.On(diag, () => normal[1].Checked));
+                App.On(diag, () => { normal[1].Checked = true; });
+                Assert.False(App.On(diag, () => abnormal[0].Checked));
                 App.Click(diag, "Button_Score4");
                 App.SetText(diag, "TextBox_Memo", "clear view");
 
