@@ -255,7 +255,8 @@ namespace EllaFen.FileMgr
                     string strFile = mImgFileManager.m_strFullPath + strSubPath + "\\" + strFileName;
                     if (!File.Exists(strFile))
                         return 0;
-                    Image img = System.Drawing.Image.FromFile(strFile);
+                    // GDI+ opens the file natively, where MONO_IOMAP does not map backslashes.
+                    Image img = System.Drawing.Image.FromFile(strFile.Replace('\\', Path.DirectorySeparatorChar));
                     if (img == null)
                         return 0;
                     int nRlt = img.Width;

@@ -20,7 +20,9 @@ if ! mysqladmin --socket="$ROOT/mysql.sock" -uroot ping >/dev/null 2>&1; then
         sleep 0.5
     done
 fi
+# MariaDB 10.10+ lists collations with NULL ids, which MySql.Data 6.9 cannot read when it connects.
 mysql --socket="$ROOT/mysql.sock" -uroot <<SQL
+SET GLOBAL old_mode='UTF8_IS_UTF8MB3,NO_NULL_COLLATION_IDS';
 CREATE DATABASE IF NOT EXISTS ellafen;
 CREATE USER IF NOT EXISTS 'dbuser'@'%' IDENTIFIED BY 'dbpass';
 CREATE USER IF NOT EXISTS 'dbuser'@'localhost' IDENTIFIED BY 'dbpass';
