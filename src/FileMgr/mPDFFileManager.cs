@@ -749,8 +749,10 @@ namespace EllaFen.FileMgr
 
             if (bRetVal)
             {
-                // Opens the finished PDF with the application registered for .pdf files.
-                System.Diagnostics.Process.Start(strExportPDFPath);
+                // Opens the finished PDF with the application registered for .pdf files. Where
+                // none is (Mono without xdg-open) Process.Start throws; the report is made anyway.
+                try { System.Diagnostics.Process.Start(strExportPDFPath); }
+                catch (Exception exc) { mLogManager.InsertLog(exc.Message); }
 
                 MessageBox.Show(RootForm.m_LangList.GetString("PDF_ExportFinish"), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -1080,8 +1082,9 @@ namespace EllaFen.FileMgr
             if (bRetVal)
             {
                 // Opens the output folder rather than the PDF, since the folder holds both the
-                // report and the images.
-                System.Diagnostics.Process.Start(strExportPath);
+                // report and the images. As above, a missing shell handler only logs.
+                try { System.Diagnostics.Process.Start(strExportPath); }
+                catch (Exception exc) { mLogManager.InsertLog(exc.Message); }
 
                 MessageBox.Show(RootForm.m_LangList.GetString("PDF_ExportFinish"), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -1726,8 +1729,8 @@ namespace EllaFen.FileMgr
                 try
                 {
                     // FileShare.None keeps other processes out of the temp file while it is
-                    // written. Document.Close later closes this stream as well, which Watermark
-                    // needs before it can read the file.
+                    // written. It is closed after Document.Close, which Watermark needs before it
+                    // can read the file.
                     msFile = new FileStream(strTmpFileName, FileMode.Create, FileAccess.Write, FileShare.None);
                 }
                 catch (Exception exc)
@@ -2168,8 +2171,10 @@ namespace EllaFen.FileMgr
 
                         msCell_Row5 = new PdfPCell(ms_image_right);
                         msCell_Row5.Colspan = 4;
-                        // Each image cell fills its 4-column half of the 8-column row pair.
-                        msCell_Row5.Rowspan = 10;
+                        // Each image cell fills its 4-column half of the 8-column row pair, in one
+                        // row: iTextSharp.LGPLv2.Core (iText 4.1.6) throws on the next cell when
+                        // rowspans from above cover a whole row, as both image halves did with
+                        // rowspan 10 (iTextSharp 5 moved on to the next free row).
                         msCell_Row5.PaddingBottom = 5;
                         msCell_Row5.HorizontalAlignment = 1;
                         msCell_Row5.VerticalAlignment = 1;
@@ -2203,7 +2208,6 @@ namespace EllaFen.FileMgr
                     {
                         msCell_Row5 = new PdfPCell(new Phrase("", titleFont12));
                         msCell_Row5.Colspan = 4;
-                        msCell_Row5.Rowspan = 10;
                         msCell_Row5.HorizontalAlignment = 1;
                         msRow5Table.AddCell(msCell_Row5);
                     }
@@ -2219,7 +2223,6 @@ namespace EllaFen.FileMgr
 
                         msCell_Row5 = new PdfPCell(ms_image_left);
                         msCell_Row5.Colspan = 4;
-                        msCell_Row5.Rowspan = 10;
                         msCell_Row5.PaddingBottom = 5;
                         msCell_Row5.HorizontalAlignment = 1;
                         msCell_Row5.VerticalAlignment = 1;
@@ -2247,7 +2250,6 @@ namespace EllaFen.FileMgr
                     {
                         msCell_Row5 = new PdfPCell(new Phrase("", titleFont12));
                         msCell_Row5.Colspan = 4;
-                        msCell_Row5.Rowspan = 10;
                         msCell_Row5.HorizontalAlignment = 1;
                         msRow5Table.AddCell(msCell_Row5);
                     }
@@ -2477,8 +2479,10 @@ namespace EllaFen.FileMgr
 
                 msPDFDoc.Add(msRow8Table);
 
-                // Close writes the PDF and closes msFile, so Watermark can read the temp file.
+                // Close writes the PDF; msFile is closed as well (iTextSharp.LGPLv2.Core leaves
+                // it open), so Watermark can read the temp file.
                 msPDFDoc.Close();
+                msFile.Close();
 
                 // The logos are stamped into the final file, after which the temp file is removed.
                 Watermark(strTmpFileName, strFileName);
@@ -2751,17 +2755,15 @@ namespace EllaFen.FileMgr
             List<int> ListOD = new List<int>();
             List<int> ListOS = new List<int>();
 
-            // Here sides are assigned by position in m_ImgData. Indexes 0, 2, 4 and so on go to
-            // ListOS (first column), and 1, 3, 5 and so on go to ListOD (second column), so five
-            // images give rows (0,1), (2,3) and (4, blank). Parity comes from the index, so a
-            // missing file never moves later images to the other column, but it can change which
-            // images share a row. With index 1 missing, the rows become (0,3), (2, blank) and (4,
-            // blank).
+            // Here sides are assigned by position among the images whose file exists: the 1st,
+            // 3rd, 5th and so on go to ListOS (first column), the 2nd, 4th and so on to ListOD
+            // (second column), so five images give rows (0,1), (2,3) and (4, blank). With index 1
+            // missing, the rows become (0,2) and (3,4).
             for (int i = 0; i < m_ImgData.Count; i++)
             {
                 if (File.Exists(mImgFileManager.GetImageFullName(m_NowUserData["member_id"].ToString(), m_ImgData[i]["path"].ToString())))
                 {
-                    if (i % 2 == 0)
+                    if (ListOS.Count == ListOD.Count)
                     {
                         ListOS.Add(i);
                     }
@@ -2773,8 +2775,9 @@ namespace EllaFen.FileMgr
             }
             #endregion
 
-            // The row count follows the first column only. Every "i < ListOS.Count" check below
-            // therefore always holds, and only the second column can be blank.
+            // The first column is never shorter than the second, so the row count follows it.
+            // Every "i < ListOS.Count" check below therefore always holds, and only the second
+            // column can be blank.
             int nCount = ListOS.Count;
             string strSaveImgPath = "";
             // nSaveIdx is shared by both columns, so copied files number 1, 2, 3 and so on in row
@@ -2951,8 +2954,8 @@ namespace EllaFen.FileMgr
                     msRow3Table.AddCell(msCell_Row3);
                 }
 
-                // Image cells are sized like the eye report (200 x 200 point fit), but each spans
-                // 20 rows instead of 10.
+                // Image cells are sized like the eye report (200 x 200 point fit), and likewise
+                // span one row.
                 if (i < ListOS.Count)
                 {
                     System.Drawing.Image teImg_right = mImgFileManager.GetImage(m_NowUserData["member_id"].ToString(), m_ImgData[ListOS[i]]["path"].ToString());
@@ -2963,7 +2966,6 @@ namespace EllaFen.FileMgr
                     ms_image_right.Alignment = Element.ALIGN_LEFT;
                     msCell_Row3 = new PdfPCell(ms_image_right);
                     msCell_Row3.Colspan = 4;
-                    msCell_Row3.Rowspan = 20;
                     msCell_Row3.PaddingBottom = 5;
                     msCell_Row3.HorizontalAlignment = 1;
                     msCell_Row3.VerticalAlignment = 4;
@@ -2993,7 +2995,6 @@ namespace EllaFen.FileMgr
                 {
                     PdfPCell msCell_RowEmpty = new PdfPCell(new Phrase("", titleFont12));
                     msCell_RowEmpty.Colspan = 4;
-                    msCell_RowEmpty.Rowspan = 20;
                     msCell_RowEmpty.HorizontalAlignment = 1;
                     msRow3Table.AddCell(msCell_RowEmpty);
                 }
@@ -3008,7 +3009,6 @@ namespace EllaFen.FileMgr
                     ms_image_left.Alignment = Element.ALIGN_LEFT;
                     msCell_Row3 = new PdfPCell(ms_image_left);
                     msCell_Row3.Colspan = 4;
-                    msCell_Row3.Rowspan = 20;
                     msCell_Row3.PaddingBottom = 5;
                     msCell_Row3.HorizontalAlignment = 1;
                     msCell_Row3.VerticalAlignment = 4;
@@ -3037,7 +3037,6 @@ namespace EllaFen.FileMgr
                 {
                     PdfPCell msCell_RowEmpty = new PdfPCell(new Phrase("", titleFont12));
                     msCell_RowEmpty.Colspan = 4;
-                    msCell_RowEmpty.Rowspan = 20;
                     msCell_RowEmpty.HorizontalAlignment = 1;
                     msRow3Table.AddCell(msCell_RowEmpty);
                 }
@@ -3265,6 +3264,7 @@ namespace EllaFen.FileMgr
 
 
             msPDFDoc.Close();
+            msFile.Close();
 
             Watermark(strTmpFileName, strFileName);
 
@@ -3531,13 +3531,12 @@ namespace EllaFen.FileMgr
             List<int> ListOD = new List<int>();
             List<int> ListOS = new List<int>();
 
-            // Same positional split as Export_Skin: even indexes go to the first column and odd
-            // indexes to the second, and files missing on disk are left out.
+            // Same positional split as Export_Skin, among the images whose file exists.
             for (int i = 0; i < m_ImgData.Count; i++)
             {
                 if (File.Exists(mImgFileManager.GetImageFullName(m_NowUserData["member_id"].ToString(), m_ImgData[i]["path"].ToString())))
                 {
-                    if (i % 2 == 0)
+                    if (ListOS.Count == ListOD.Count)
                     {
                         ListOS.Add(i);
                     }
@@ -3642,7 +3641,6 @@ namespace EllaFen.FileMgr
                     ms_image_right.Alignment = Element.ALIGN_LEFT;
                     msCell_Row3 = new PdfPCell(ms_image_right);
                     msCell_Row3.Colspan = 4;
-                    msCell_Row3.Rowspan = 20;
                     msCell_Row3.PaddingBottom = 5;
                     msCell_Row3.HorizontalAlignment = 1;
                     msCell_Row3.VerticalAlignment = 4;
@@ -3673,7 +3671,6 @@ namespace EllaFen.FileMgr
                 {
                     PdfPCell msCell_RowEmpty = new PdfPCell(new Phrase("", titleFont12));
                     msCell_RowEmpty.Colspan = 4;
-                    msCell_RowEmpty.Rowspan = 20;
                     msCell_RowEmpty.HorizontalAlignment = 1;
                     msRow3Table.AddCell(msCell_RowEmpty);
                 }
@@ -3688,7 +3685,6 @@ namespace EllaFen.FileMgr
                     ms_image_left.Alignment = Element.ALIGN_LEFT;
                     msCell_Row3 = new PdfPCell(ms_image_left);
                     msCell_Row3.Colspan = 4;
-                    msCell_Row3.Rowspan = 20;
                     msCell_Row3.PaddingBottom = 5;
                     msCell_Row3.HorizontalAlignment = 1;
                     msCell_Row3.VerticalAlignment = 4;
@@ -3717,7 +3713,6 @@ namespace EllaFen.FileMgr
                 {
                     PdfPCell msCell_RowEmpty = new PdfPCell(new Phrase("", titleFont12));
                     msCell_RowEmpty.Colspan = 4;
-                    msCell_RowEmpty.Rowspan = 20;
                     msCell_RowEmpty.HorizontalAlignment = 1;
                     msRow3Table.AddCell(msCell_RowEmpty);
                 }
@@ -3945,6 +3940,7 @@ namespace EllaFen.FileMgr
 
 
             msPDFDoc.Close();
+            msFile.Close();
 
             Watermark(strTmpFileName, strFileName);
 
@@ -4208,13 +4204,12 @@ namespace EllaFen.FileMgr
             List<int> ListOD = new List<int>();
             List<int> ListOS = new List<int>();
 
-            // Same positional split as Export_Skin: even indexes go to the first column and odd
-            // indexes to the second.
+            // Same positional split as Export_Skin, among the images whose file exists.
             for (int i = 0; i < m_ImgData.Count; i++)
             {
                 if (File.Exists(mImgFileManager.GetImageFullName(m_NowUserData["member_id"].ToString(), m_ImgData[i]["path"].ToString())))
                 {
-                    if (i % 2 == 0)
+                    if (ListOS.Count == ListOD.Count)
                     {
                         ListOS.Add(i);
                     }
@@ -4301,7 +4296,6 @@ namespace EllaFen.FileMgr
                     ms_image_right.Alignment = Element.ALIGN_LEFT;
                     msCell_Row3 = new PdfPCell(ms_image_right);
                     msCell_Row3.Colspan = 4;
-                    msCell_Row3.Rowspan = 20;
                     msCell_Row3.PaddingBottom = 5;
                     msCell_Row3.HorizontalAlignment = 1;
                     msCell_Row3.VerticalAlignment = 4;
@@ -4330,7 +4324,6 @@ namespace EllaFen.FileMgr
                 {
                     PdfPCell msCell_RowEmpty = new PdfPCell(new Phrase("", titleFont12));
                     msCell_RowEmpty.Colspan = 4;
-                    msCell_RowEmpty.Rowspan = 20;
                     msCell_RowEmpty.HorizontalAlignment = 1;
                     msRow3Table.AddCell(msCell_RowEmpty);
                 }
@@ -4345,7 +4338,6 @@ namespace EllaFen.FileMgr
                     ms_image_left.Alignment = Element.ALIGN_LEFT;
                     msCell_Row3 = new PdfPCell(ms_image_left);
                     msCell_Row3.Colspan = 4;
-                    msCell_Row3.Rowspan = 20;
                     msCell_Row3.PaddingBottom = 5;
                     msCell_Row3.HorizontalAlignment = 1;
                     msCell_Row3.VerticalAlignment = 4;
@@ -4374,7 +4366,6 @@ namespace EllaFen.FileMgr
                 {
                     PdfPCell msCell_RowEmpty = new PdfPCell(new Phrase("", titleFont12));
                     msCell_RowEmpty.Colspan = 4;
-                    msCell_RowEmpty.Rowspan = 20;
                     msCell_RowEmpty.HorizontalAlignment = 1;
                     msRow3Table.AddCell(msCell_RowEmpty);
                 }
@@ -4602,6 +4593,7 @@ namespace EllaFen.FileMgr
 
 
             msPDFDoc.Close();
+            msFile.Close();
 
             Watermark(strTmpFileName, strFileName);
 
@@ -4865,13 +4857,12 @@ namespace EllaFen.FileMgr
             List<int> ListOD = new List<int>();
             List<int> ListOS = new List<int>();
 
-            // Same positional split as Export_End: even indexes go to the first column and odd
-            // indexes to the second.
+            // Same positional split as Export_End, among the images whose file exists.
             for (int i = 0; i < m_ImgData.Count; i++)
             {
                 if (File.Exists(mImgFileManager.GetImageFullName(m_NowUserData["member_id"].ToString(), m_ImgData[i]["path"].ToString())))
                 {
-                    if (i % 2 == 0)
+                    if (ListOS.Count == ListOD.Count)
                     {
                         ListOS.Add(i);
                     }
@@ -4958,7 +4949,6 @@ namespace EllaFen.FileMgr
                     ms_image_right.Alignment = Element.ALIGN_LEFT;
                     msCell_Row3 = new PdfPCell(ms_image_right);
                     msCell_Row3.Colspan = 4;
-                    msCell_Row3.Rowspan = 20;
                     msCell_Row3.PaddingBottom = 5;
                     msCell_Row3.HorizontalAlignment = 1;
                     msCell_Row3.VerticalAlignment = 4;
@@ -4985,7 +4975,6 @@ namespace EllaFen.FileMgr
                 {
                     PdfPCell msCell_RowEmpty = new PdfPCell(new Phrase("", titleFont12));
                     msCell_RowEmpty.Colspan = 4;
-                    msCell_RowEmpty.Rowspan = 20;
                     msCell_RowEmpty.HorizontalAlignment = 1;
                     msRow3Table.AddCell(msCell_RowEmpty);
                 }
@@ -5000,7 +4989,6 @@ namespace EllaFen.FileMgr
                     ms_image_left.Alignment = Element.ALIGN_LEFT;
                     msCell_Row3 = new PdfPCell(ms_image_left);
                     msCell_Row3.Colspan = 4;
-                    msCell_Row3.Rowspan = 20;
                     msCell_Row3.PaddingBottom = 5;
                     msCell_Row3.HorizontalAlignment = 1;
                     msCell_Row3.VerticalAlignment = 4;
@@ -5029,7 +5017,6 @@ namespace EllaFen.FileMgr
                 {
                     PdfPCell msCell_RowEmpty = new PdfPCell(new Phrase("", titleFont12));
                     msCell_RowEmpty.Colspan = 4;
-                    msCell_RowEmpty.Rowspan = 20;
                     msCell_RowEmpty.HorizontalAlignment = 1;
                     msRow3Table.AddCell(msCell_RowEmpty);
                 }
@@ -5257,6 +5244,7 @@ namespace EllaFen.FileMgr
 
 
             msPDFDoc.Close();
+            msFile.Close();
 
             Watermark(strTmpFileName, strFileName);
 
@@ -5346,10 +5334,11 @@ namespace EllaFen.FileMgr
                     waterMarkContent.AddImage(image1);
                 }
             }
-            // The stamper is closed first because its Close writes the result and closes
-            // outputStream. Closing the reader afterwards releases the temp file, so the caller
-            // can delete it.
+            // The stamper is closed first because its Close writes the result; outputStream is
+            // closed after it (iTextSharp.LGPLv2.Core's Close leaves it open). Closing the reader
+            // afterwards releases the temp file, so the caller can delete it.
             pdfStamper.Close();
+            outputStream.Close();
             pdfReader.Close();
             return true;
         }
@@ -5388,7 +5377,8 @@ namespace EllaFen.FileMgr
                 // "report.pdf_Page-1.jpg", "report.pdf_Page-2.jpg", and so on.
                 string pageFilePath = m_pdfFilePath + "_Page-" + pageNumber + ".jpg";
                 System.Drawing.Image imgSmall = _rasterizer.GetPage(teWidth, teHeight, pageNumber);
-                imgSmall.Save(pageFilePath, ImageFormat.Jpeg);
+                // GDI+ writes the file natively, where MONO_IOMAP does not map backslashes.
+                imgSmall.Save(pageFilePath.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
             }
         }
         #endregion

@@ -52,7 +52,8 @@ namespace Ghostscript.NET.Rasterizer
         public void Open(string strPath, GhostscriptVersionInfo versionInfo, bool bDllFromMemory)
         {
             m_strGsPath = versionInfo.m_strGsPath;
-            m_strPdfPath = Path.GetFullPath(strPath);
+            // The program's paths use backslashes, which only Mono's managed IO maps for it.
+            m_strPdfPath = Path.GetFullPath(strPath.Replace('\\', '/'));
             m_nPageCount = int.Parse(RunGs("-q -dNODISPLAY " + Quote("--permit-file-read=" + m_strPdfPath) + " "
                 + Quote("-sPDFname=" + m_strPdfPath) + " -c \"PDFname (r) file runpdfbegin pdfpagecount = quit\"").Trim());
         }
