@@ -562,6 +562,8 @@ namespace EllaFen
                 strReportHideEllafen = "0";
             }
 
+            mRegeditManager.SetString(m_strProductName, "ReportHideEllafen", strReportHideEllafen);
+
             String strUsingWifiCard = mRegeditManager.GetString(m_strProductName, "UsingWifiCard");
             // An empty UsingWifiCard is treated as a first run of the card settings. Only then are
             // UsingWifiCard, UsingMCard and UsingEZShare written. SB1 and Free_SB1 get "0" for the
