@@ -145,6 +145,8 @@ namespace EllaFen.Tests
                 // as "0" at start, so Setup shows it off, as the PDF has it.
                 Assert.Equal(4, PdfImages(strPdf));
                 Assert.Equal("0", App.GetSetting("ReportHideEllafen"));
+                // Font\kaiu.ttf (Debian's cwTeX Kai here) is embedded.
+                Assert.Contains("cwTeXKai", Run("pdffonts", "\"" + strPdf + "\""));
             }
             finally
             {
