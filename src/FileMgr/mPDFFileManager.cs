@@ -751,8 +751,14 @@ namespace EllaFen.FileMgr
             {
                 // Opens the finished PDF with the application registered for .pdf files. Where
                 // none is (Mono without xdg-open) Process.Start throws; the report is made anyway.
-                try { System.Diagnostics.Process.Start(strExportPDFPath); }
-                catch (Exception exc) { mLogManager.InsertLog(exc.Message); }
+                try
+                {
+                    System.Diagnostics.Process.Start(strExportPDFPath);
+                }
+                catch (Exception exc)
+                {
+                    mLogManager.InsertLog(exc.Message);
+                }
 
                 MessageBox.Show(RootForm.m_LangList.GetString("PDF_ExportFinish"), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -1083,8 +1089,14 @@ namespace EllaFen.FileMgr
             {
                 // Opens the output folder rather than the PDF, since the folder holds both the
                 // report and the images. As above, a missing shell handler only logs.
-                try { System.Diagnostics.Process.Start(strExportPath); }
-                catch (Exception exc) { mLogManager.InsertLog(exc.Message); }
+                try
+                {
+                    System.Diagnostics.Process.Start(strExportPath);
+                }
+                catch (Exception exc)
+                {
+                    mLogManager.InsertLog(exc.Message);
+                }
 
                 MessageBox.Show(RootForm.m_LangList.GetString("PDF_ExportFinish"), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
