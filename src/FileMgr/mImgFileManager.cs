@@ -99,7 +99,8 @@ namespace EllaFen.FileMgr
                             File.Delete(strFullName);
                         // The file is always encoded as JPEG, whatever extension strFileName
                         // carries.
-                        img.Save(strFullName, ImageFormat.Jpeg);
+                        // GDI+ opens the file natively, where MONO_IOMAP does not map backslashes.
+                        img.Save(strFullName.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
                     }
                     catch (Exception ex)
                     {
