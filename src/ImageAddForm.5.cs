@@ -515,7 +515,8 @@ namespace EllaFen
 
         private void ImageAddForm_SizeChanged(object sender, EventArgs e)
         {
-            if (m_nImportImgMode == 2)  //UVC
+            // Without a viewer window to size (Mono has none, and no user32 either) nothing is moved.
+            if (m_nImportImgMode == 2 && IntPtr.Zero != p.MainWindowHandle)  //UVC
             {
                 if (m_iAspectRatio == 1)    //16:9
                 {

@@ -313,7 +313,7 @@ namespace EllaFen
 
         /// <summary>
         /// Closes the external HorusUVCView viewer. It kills the viewer only when exactly one
-        /// instance is running; zero or several matches are left alone.
+        /// instance is running; several matches are left alone, and none ends the one started here.
         /// </summary>
         private void Close_UVCView()
         {
@@ -323,6 +323,10 @@ namespace EllaFen
             Process[] pDcView = Process.GetProcessesByName("HorusUVCView");
             if (pDcView.Length == 1)
                 pDcView[0].Kill();
+            // Mono lists the viewer under its runtime's name, not HorusUVCView, so the one started
+            // here is ended directly.
+            else if (pDcView.Length == 0 && !p.HasExited)
+                p.Kill();
 
             // PostMessage returns without waiting, so the one-second sleep gives the window time
             // to close.
