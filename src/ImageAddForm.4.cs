@@ -291,7 +291,7 @@ namespace EllaFen
         }
 
         /// <summary>
-        /// Returns the full paths of *.jpg, *.bmp and the third pattern's files whose creation time
+        /// Returns the full paths of *.jpg, *.bmp and *.jpeg files whose creation time
         /// is at or after time. Each extension is sorted newest first and scanned until the first
         /// older file. The result is therefore grouped by extension, newest first within each
         /// group, and not sorted as a whole. A missing folder gives an empty list.
@@ -339,7 +339,7 @@ namespace EllaFen
                 list.Add(files1[i].FullName);
             }
 
-            FileInfo[] files2 = root.GetFiles("*.jepg");
+            FileInfo[] files2 = root.GetFiles("*.jpeg");
             Array.Sort(files2, delegate (FileInfo x, FileInfo y)
             {
                 return y.CreationTime.CompareTo(x.CreationTime);
@@ -733,7 +733,10 @@ namespace EllaFen
                                         // already recorded for today's date only.
                                         if (!m_EzShareDataList[app_index].ContainsValue(Path.GetFileName(fileName)))
                                         {
-                                            m_EzShareManager.DownloadFile(list[j].strURL, m_strSaveWiFiFilePath + fileName);
+                                            if (!m_EzShareManager.DownloadFile(list[j].strURL, m_strSaveWiFiFilePath + fileName))
+                                            {
+                                                continue;
+                                            }
                                             Thread.Sleep(100);
                                             
                                             m_AutoDetectFile = m_strSaveWiFiFilePath + fileName;
@@ -847,7 +850,10 @@ namespace EllaFen
                                     }
                                     else
                                     {
-                                        m_MCardManager.DownloadFile(strDate, strFileName, m_strSaveWiFiFilePath + strFileName);
+                                        if (!m_MCardManager.DownloadFile(strDate, strFileName, m_strSaveWiFiFilePath + strFileName))
+                                        {
+                                            continue;
+                                        }
                                         Thread.Sleep(100);
 
                                         m_AutoDetectFile = m_strSaveWiFiFilePath + strFileName;

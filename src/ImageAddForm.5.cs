@@ -609,6 +609,13 @@ namespace EllaFen
             CheckOralSetStatus(m_nNowSelectIndex);
         }
 
+        private void TextBox_OralDescription_TextChanged(object sender, EventArgs e)
+        {
+            if (!m_bShowUI) return;
+            if (m_nNowSelectIndex < 0 || m_nNowSelectIndex >= m_strOralDescription.Count) return;
+            m_strOralDescription[m_nNowSelectIndex] = TextBox_OralDescription.Text;
+        }
+
 
 
 

@@ -1131,6 +1131,7 @@ namespace EllaFen
             this.TextBox_OralDescription.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.TextBox_OralDescription.Size = new System.Drawing.Size(188, 158);
             this.TextBox_OralDescription.TabIndex = 5;
+            this.TextBox_OralDescription.TextChanged += new System.EventHandler(this.TextBox_OralDescription_TextChanged);
             // 
             // Label_OralDescription
             // 
