@@ -129,7 +129,7 @@ namespace EllaFen.Tests
 
             App.WaitFor<UserForm>();
             Assert.Equal(2, Images(nMember).Count);
-            Assert.True(App.Field<Process>(add, "p").HasExited);
+            App.Until(() => m_Viewer.HasExited, 10000, "the viewer to end");
         }
 
         [Fact]
@@ -156,7 +156,7 @@ namespace EllaFen.Tests
         public void EzShareCardPhotosComeInOverTheCardsWifiWhichIsGivenBack()
         {
             Environment.SetEnvironmentVariable("ELLAFEN_WIFI_SSIDS", "Clinic,ezShare");
-            App.SetSetting("EZShareURL", StartCard("ER0001.JPG"));
+            App.SetSetting("EZShareURL", StartCard("BAD.JPG", "ER0001.JPG"));
             App.SetSetting("UsingWifiCard", "1");
             App.SetSetting("UsingEZShare", "1");
             App.SetSetting("EnableAutoConnect", "1");
@@ -173,6 +173,7 @@ namespace EllaFen.Tests
             Assert.Equal("Wi-Fi: ezShare", App.On(add, () => App.Field<Label>(add, "label_CurrentSSID").Text));
             App.Until(() => Count(add) == 1);
             App.Until(() => History().Contains("ER0001.JPG"));
+            Assert.DoesNotContain("BAD.JPG", History());
             App.Click(add, "Button_Save");
 
             App.WaitFor<UserForm>();
