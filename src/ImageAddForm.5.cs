@@ -515,7 +515,8 @@ namespace EllaFen
 
         private void ImageAddForm_SizeChanged(object sender, EventArgs e)
         {
-            if (m_nImportImgMode == 2)  //UVC
+            // Without a viewer window to size (Mono has none, and no user32 either) nothing is moved.
+            if (m_nImportImgMode == 2 && IntPtr.Zero != p.MainWindowHandle)  //UVC
             {
                 if (m_iAspectRatio == 1)    //16:9
                 {
@@ -606,6 +607,13 @@ namespace EllaFen
             // Stored as typed, with no validation. The tooth picker also writes here.
             m_strOralSubPos[m_nNowSelectIndex] = TextBox_OralSubPos.Text;
             CheckOralSetStatus(m_nNowSelectIndex);
+        }
+
+        private void TextBox_OralDescription_TextChanged(object sender, EventArgs e)
+        {
+            if (!m_bShowUI) return;
+            if (m_nNowSelectIndex < 0 || m_nNowSelectIndex >= m_strOralDescription.Count) return;
+            m_strOralDescription[m_nNowSelectIndex] = TextBox_OralDescription.Text;
         }
 
 
