@@ -471,7 +471,8 @@ namespace EllaFen
             }
 
             //表示原本沒有備份檔.....把自己原來Logo.jpg的檔案寫出來....
-            UseImage.Logo1.Save(strTargetLogoImgPath);
+            // GDI+ opens the file natively, where MONO_IOMAP does not map backslashes.
+            UseImage.Logo1.Save(strTargetLogoImgPath.Replace('\\', Path.DirectorySeparatorChar));
 
             //重新設置Image
             this.PictureBox_CompanyLogo.Image = null;

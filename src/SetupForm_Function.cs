@@ -263,7 +263,8 @@ namespace EllaFen
                 // With no logo.jpg, the built-in image is written to the backup so the preview
                 // still has a picture. m_bHaveLogoImg stays false, so a save deletes logo.jpg
                 // instead of copying this placeholder over it.
-                UseImage.Logo1.Save(strLogoPath_Bak);
+                // GDI+ opens the file natively, where MONO_IOMAP does not map backslashes.
+                UseImage.Logo1.Save(strLogoPath_Bak.Replace('\\', Path.DirectorySeparatorChar));
                 Button_DeleteImg.Visible = false;
                 m_bHaveLogoImg = false;
             }
