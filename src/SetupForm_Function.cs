@@ -732,9 +732,9 @@ namespace EllaFen
                 mRegeditManager.SetString(RootForm.m_strProductName, "ReportHideEllafen", "0");
             }
 
-            // This is the same product test as in ConstructUI. For SB1 products the network fields
-            // are never loaded, so they are not written either.
-            if ((!RootForm.m_strProductName.Equals("SB1")) && (!RootForm.m_strProductName.Equals("Free_SB1")))
+            // These are the same mode and product tests as in ConstructUI. In mode A and for SB1
+            // products the network fields are never loaded, so they are not written either.
+            if ((!RootForm.m_strSoftwareMode.Equals("A")) && (!RootForm.m_strProductName.Equals("SB1")) && (!RootForm.m_strProductName.Equals("Free_SB1")))
             {
                 #region 網路設定
                 if (checkBox_AutoConnect.Checked == true)
