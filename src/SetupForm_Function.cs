@@ -757,9 +757,9 @@ namespace EllaFen
                 mRegeditManager.SetString(RootForm.m_strProductName, "WifiCardPWD", TextBox_WiFiCardPWD.Text);
                 mRegeditManager.SetString(RootForm.m_strProductName, "LocalWifiSSID", comboBox_LocalWifiSSID.Text);
                 mRegeditManager.SetString(RootForm.m_strProductName, "LocalWifiPWD", TextBox_LocalWifiPWD.Text);
-                // This stores the adapter's position in the list, not its name, and an empty
-                // string when nothing is selected.
-                mRegeditManager.SetString(RootForm.m_strProductName, "LocalAdapt", comboBox_Adapt.SelectedIndex.ToString().Equals("-1") ? "" : comboBox_Adapt.SelectedIndex.ToString());
+                // This stores the adapter's name, as ConstructWifiSetup shows it and GetNetInfo
+                // looks it up.
+                mRegeditManager.SetString(RootForm.m_strProductName, "LocalAdapt", comboBox_Adapt.Text);
                 string strIP = (textBox_IP1.Text.Trim().Equals("") ? "0" : textBox_IP1.Text) +
                     "." + (textBox_IP2.Text.Trim().Equals("") ? "0" : textBox_IP2.Text) +
                     "." + (textBox_IP3.Text.Trim().Equals("") ? "0" : textBox_IP3.Text) +
