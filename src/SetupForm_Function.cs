@@ -35,6 +35,16 @@ namespace EllaFen
             }
             #endregion
 
+            // As above, only "0" (the wired connection) unchecks the Wi-Fi choice.
+            if (mRegeditManager.GetString(RootForm.m_strProductName, "LocalInternetUseWifi").Equals("0"))
+            {
+                radioButton_UseLocalEnthernet.Checked = true;
+            }
+            else
+            {
+                radioButton_UseLocalWifi.Checked = true;
+            }
+
             // 取得無線網路卡的SSID
             List<string> strSSIDList = m_WifiManager.GetWifiSSID();
 
