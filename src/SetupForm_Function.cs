@@ -35,6 +35,16 @@ namespace EllaFen
             }
             #endregion
 
+            // As above, only "0" (the wired connection) unchecks the Wi-Fi choice.
+            if (mRegeditManager.GetString(RootForm.m_strProductName, "LocalInternetUseWifi").Equals("0"))
+            {
+                radioButton_UseLocalEnthernet.Checked = true;
+            }
+            else
+            {
+                radioButton_UseLocalWifi.Checked = true;
+            }
+
             // 取得無線網路卡的SSID
             List<string> strSSIDList = m_WifiManager.GetWifiSSID();
 
@@ -263,7 +273,8 @@ namespace EllaFen
                 // With no logo.jpg, the built-in image is written to the backup so the preview
                 // still has a picture. m_bHaveLogoImg stays false, so a save deletes logo.jpg
                 // instead of copying this placeholder over it.
-                UseImage.Logo1.Save(strLogoPath_Bak);
+                // GDI+ opens the file natively, where MONO_IOMAP does not map backslashes.
+                UseImage.Logo1.Save(strLogoPath_Bak.Replace('\\', Path.DirectorySeparatorChar));
                 Button_DeleteImg.Visible = false;
                 m_bHaveLogoImg = false;
             }
@@ -731,9 +742,9 @@ namespace EllaFen
                 mRegeditManager.SetString(RootForm.m_strProductName, "ReportHideEllafen", "0");
             }
 
-            // This is the same product test as in ConstructUI. For SB1 products the network fields
-            // are never loaded, so they are not written either.
-            if ((!RootForm.m_strProductName.Equals("SB1")) && (!RootForm.m_strProductName.Equals("Free_SB1")))
+            // These are the same mode and product tests as in ConstructUI. In mode A and for SB1
+            // products the network fields are never loaded, so they are not written either.
+            if ((!RootForm.m_strSoftwareMode.Equals("A")) && (!RootForm.m_strProductName.Equals("SB1")) && (!RootForm.m_strProductName.Equals("Free_SB1")))
             {
                 #region 網路設定
                 if (checkBox_AutoConnect.Checked == true)
@@ -756,9 +767,9 @@ namespace EllaFen
                 mRegeditManager.SetString(RootForm.m_strProductName, "WifiCardPWD", TextBox_WiFiCardPWD.Text);
                 mRegeditManager.SetString(RootForm.m_strProductName, "LocalWifiSSID", comboBox_LocalWifiSSID.Text);
                 mRegeditManager.SetString(RootForm.m_strProductName, "LocalWifiPWD", TextBox_LocalWifiPWD.Text);
-                // This stores the adapter's position in the list, not its name, and an empty
-                // string when nothing is selected.
-                mRegeditManager.SetString(RootForm.m_strProductName, "LocalAdapt", comboBox_Adapt.SelectedIndex.ToString().Equals("-1") ? "" : comboBox_Adapt.SelectedIndex.ToString());
+                // This stores the adapter's name, as ConstructWifiSetup shows it and GetNetInfo
+                // looks it up.
+                mRegeditManager.SetString(RootForm.m_strProductName, "LocalAdapt", comboBox_Adapt.Text);
                 string strIP = (textBox_IP1.Text.Trim().Equals("") ? "0" : textBox_IP1.Text) +
                     "." + (textBox_IP2.Text.Trim().Equals("") ? "0" : textBox_IP2.Text) +
                     "." + (textBox_IP3.Text.Trim().Equals("") ? "0" : textBox_IP3.Text) +
