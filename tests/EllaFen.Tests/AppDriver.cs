@@ -35,6 +35,8 @@ namespace EllaFen.Tests
                 if (Directory.Exists(strPath)) Directory.Delete(strPath, true);
             }
             File.Delete(Path.Combine(ExeDir, "Params", "Setup.ini"));
+            // Mono's file dialog remembers its last folder and names here.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
             // A new process starts with RootForm's static fields as declared; the program's exit
             // clears some of them.
             typeof(RootForm).TypeInitializer.Invoke(null, null);
