@@ -31,6 +31,11 @@ namespace EllaFen
                 string strReject = m_ImgData[m_IndexList[i]]["rejectdata"].ToString();
                 string strMemo = m_ImgData[m_IndexList[i]]["memodata"].ToString();
                 int    nScore = Convert.ToInt32(m_ImgData[m_IndexList[i]]["score"]);
+                // The saved findings, one per line, for whole-line matching below.
+                string[] strSplit = { "\r\n" };
+                string[] strOkLines = strOk.Split(strSplit, StringSplitOptions.None);
+                string[] strNgLines = strNg.Split(strSplit, StringSplitOptions.None);
+                string[] strRejectLines = strReject.Split(strSplit, StringSplitOptions.None);
 
                 if (true == mUtilityManager.IsRealString(strOk))
                 {
@@ -38,7 +43,7 @@ namespace EllaFen
                     {
                         // A box is ticked when its description is one of the saved lines, so a
                         // saved "mild edema" does not tick "edema".
-                        if (true == strOk.Split(new string[] { "\r\n" }, StringSplitOptions.None).Contains(m_NormalStringList[j]))
+                        if (true == strOkLines.Contains(m_NormalStringList[j]))
                         {
                             m_RltNormalList[i][j] = true;
                         }
@@ -62,7 +67,7 @@ namespace EllaFen
                 {
                     for (int j = 0; j < m_AbNormalStringList.Count; ++j)
                     {
-                        if (true == strNg.Split(new string[] { "\r\n" }, StringSplitOptions.None).Contains(m_AbNormalStringList[j]))
+                        if (true == strNgLines.Contains(m_AbNormalStringList[j]))
                         {
                             m_RltAbNormalList[i][j] = true;
                         }
@@ -84,7 +89,7 @@ namespace EllaFen
                 {
                     for (int j = 0; j < m_RejectStringList.Count; ++j)
                     {
-                        if (true == strReject.Split(new string[] { "\r\n" }, StringSplitOptions.None).Contains(m_RejectStringList[j]))
+                        if (true == strRejectLines.Contains(m_RejectStringList[j]))
                         {
                             m_RltRejectList[i][j] = true;
                         }
