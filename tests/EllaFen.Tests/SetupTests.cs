@@ -82,7 +82,7 @@ namespace EllaFen.Tests
             Form dlg = null;
             App.Until(() => (dlg = App.OpenForms().FirstOrDefault(f => f.GetType().Name == "DialogForm" && Shown(f))) != null, 30000, "a file dialog");
             // The dialog fills its boxes once shown; typing before that is lost.
-            System.Threading.Thread.Sleep(1000);
+            System.Threading.Thread.Sleep(2000);
             dlg.BeginInvoke((MethodInvoker)delegate
             {
                 object owner = App.Field(dlg, "owner");
