@@ -535,6 +535,8 @@ namespace EllaFen.Tests
             Assert.True(App.On(rename, () => rename.Visible));
             App.Click(rename, "Button_Save");
             App.Until(() => !Shown(rename));
+            // Let the setup form's modal loop end before the next click.
+            System.Threading.Thread.Sleep(500);
             Assert.Equal("1", App.GetSetting("ExportImgPhone"));
 
             // Folders have rules of their own; closing unchanged asks nothing.
