@@ -1095,13 +1095,14 @@ namespace EllaFen
             }
 
             // The licence counts as valid only when OriSN, NewSN and sn are all non-empty and
-            // OriSN decrypted with key 0 equals NewSN decrypted with key 1. When all three are
-            // present but unequal, the UseDate check below is skipped.
+            // OriSN decrypted with key 0 equals NewSN decrypted with key 1; a value that does not
+            // decrypt never matches. When all three are present but unequal, the UseDate check
+            // below is skipped.
             if ((mUtilityManager.IsRealString(strUsedSN) == true) &&
                 (mUtilityManager.IsRealString(strOriginUsedLimit) == true) &&
                 (mUtilityManager.IsRealString(strSN) == true))
             {
-                if (mCryptManager.DecryptString(strOriginUsedLimit, 0).
+                if (mCryptManager.DecryptString(strOriginUsedLimit, 0)?.
                           Equals(mCryptManager.DecryptString(strUsedSN, 1)) == true)
                 {
                     // A valid licence refreshes UseDate to today before returning true.
@@ -1217,7 +1218,7 @@ namespace EllaFen
                 (mUtilityManager.IsRealString(strOriginUsedLimit) == true) &&
                 (mUtilityManager.IsRealString(strSN) == true))
             {
-                if (mCryptManager.DecryptString(strOriginUsedLimit, 0).
+                if (mCryptManager.DecryptString(strOriginUsedLimit, 0)?.
                           Equals(mCryptManager.DecryptString(strUsedSN, 1)) == true)
                 {
                     // This counts managers with level "1". If the result is null, empty or zero,

@@ -28,8 +28,16 @@ namespace EllaFen.Utility
         }
         //----------------------------------------------------------------------
 
+        /// <summary>
+        /// Returns null for null, so a failed decrypt never equals a cipher.
+        /// </summary>
         public static string EncryptString(string strText, int nKeyIndex)
         {
+            if (strText == null)
+            {
+                return null;
+            }
+
             using (SymmetricAlgorithm alg = CreateAlgorithm(nKeyIndex))
             using (ICryptoTransform enc = alg.CreateEncryptor())
             {
@@ -40,7 +48,7 @@ namespace EllaFen.Utility
         //----------------------------------------------------------------------
 
         /// <summary>
-        /// Returns "" when strText is not a text encrypted with this index.
+        /// Returns null when strText is not a text encrypted with this index.
         /// </summary>
         public static string DecryptString(string strText, int nKeyIndex)
         {
@@ -55,7 +63,7 @@ namespace EllaFen.Utility
             }
             catch (Exception)
             {
-                return "";
+                return null;
             }
         }
         //----------------------------------------------------------------------

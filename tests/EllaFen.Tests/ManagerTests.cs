@@ -53,7 +53,6 @@ namespace EllaFen.Tests
             Assert.Equal(strText, mCryptManager.DecryptString(strKey0, 0));
             Assert.Equal(strText, mCryptManager.DecryptString(strKey1, 1));
             Assert.NotEqual(strText, mCryptManager.DecryptString(strKey1, 0));
-            Assert.Equal("", mCryptManager.DecryptString("not a cipher text", 1));
         }
 
         [Fact]

@@ -62,6 +62,19 @@ namespace EllaFen.Tests
         }
 
         [Fact]
+        public void SerialSettingsThatDoNotDecryptShowTheLicenceDialog()
+        {
+            App.Reset();
+            foreach (string strKey in new[] { "OriSN", "NewSN", "sn" }) App.SetSetting(strKey, "other text");
+            App.Start();
+            App.Click(App.WaitFor<LangSelectForm>(), "Button_ENG");
+            App.WaitFor<LicenseForm>();
+            Assert.Equal("", App.GetSetting("OriSN"));
+            Assert.Equal("", App.GetSetting("NewSN"));
+            App.Stop();
+        }
+
+        [Fact]
         public void TrialIsRefusedOnceItIsOver()
         {
             App.Reset();
