@@ -89,7 +89,5 @@ namespace EllaFen
         private System.Windows.Forms.Label Label_OralMainPos;
         private System.Windows.Forms.PictureBox pictureBoxUVC;
         private System.Windows.Forms.PictureBox PictureBox_Img;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
     }
 }
