@@ -70,23 +70,23 @@ namespace EllaFen
 
             // Same record lookup as mPDFFileManager, so what is shown is what can be output.
             FileMgr.mSQLiteControl SQLiteControl = new FileMgr.mSQLiteControl();
-            Hashtable p = new Hashtable();
+            Hashtable htParam = new Hashtable();
             string strSql = "SELECT record_id FROM UploadRecord WHERE member_id=@member_id and division=@division and subdivision=@subdivision and date=@date and flow_id=@flow_id";
-            p.Add("@member_id", m_nNowMemberID.ToString());
-            p.Add("@division", m_strDivision);
-            p.Add("@subdivision", m_strSubDivision);
-            p.Add("@date", m_strDate);
-            p.Add("@flow_id", m_nDateID.ToString());
-            Hashtable htRecord = SQLiteControl.GetSingleData(strSql, p);
+            htParam.Add("@member_id", m_nNowMemberID.ToString());
+            htParam.Add("@division", m_strDivision);
+            htParam.Add("@subdivision", m_strSubDivision);
+            htParam.Add("@date", m_strDate);
+            htParam.Add("@flow_id", m_nDateID.ToString());
+            Hashtable htRecord = SQLiteControl.GetSingleData(strSql, htParam);
             if (htRecord == null)
             {
                 return;
             }
 
             strSql = "SELECT * FROM ImageRecord WHERE record_id=@record_id ORDER BY flow_id ASC";
-            p.Clear();
-            p.Add("@record_id", htRecord["record_id"].ToString());
-            List<Hashtable> ImgRecordList = SQLiteControl.GetData(strSql, p);
+            htParam.Clear();
+            htParam.Add("@record_id", htRecord["record_id"].ToString());
+            List<Hashtable> ImgRecordList = SQLiteControl.GetData(strSql, htParam);
             if (ImgRecordList == null)
             {
                 return;
@@ -253,6 +253,7 @@ namespace EllaFen
             }
             if (!mUtilityManager.IsRealString(strImgArray))
             {
+                MessageBox.Show(RootForm.m_LangList.GetString("Form_AddImg_NoSelectImg"), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 

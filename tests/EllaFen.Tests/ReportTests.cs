@@ -188,7 +188,11 @@ namespace EllaFen.Tests
             try
             {
                 ImageReviewForm review = Review("ToolStripMenuItem_Image");
-                App.On(review, () => { App.Field<System.Collections.Generic.List<CheckBox>>(review, "m_CheckList")[1].Checked = false; });
+                System.Collections.Generic.List<CheckBox> checks = App.Field<System.Collections.Generic.List<CheckBox>>(review, "m_CheckList");
+                App.On(review, () => { checks[0].Checked = false; checks[1].Checked = false; });
+                Assert.Equal(RootForm.m_LangList.GetString("Form_AddImg_NoSelectImg"), Output(review));
+                Assert.Empty(Directory.GetFileSystemEntries(strOut));
+                App.On(review, () => { checks[0].Checked = true; });
                 Assert.Equal(RootForm.m_LangList.GetString("PDF_ExportFinish"), Output(review));
 
                 string strFolder = Path.Combine(strOut, "A123456789_Amy Lin_eye_" + Today);
