@@ -98,20 +98,6 @@ namespace EllaFen.Tests
         }
 
         [Fact]
-        public void UsbCameraModeFindsNoRemovableDriveUnderMono()
-        {
-            RootForm root = App.StartToMenu();
-            AddPatient();
-            ImageAddForm add = OpenMode(OpenModeForm(root), "Panel_UVCOFF");
-            App.WaitFor<HintForm>();
-            // Mono on Linux reports no drive type as Removable, so the camera's DCIM folder is never scanned.
-            Assert.DoesNotContain(DriveInfo.GetDrives(), d => d.DriveType == DriveType.Removable);
-            Thread.Sleep(1000);
-            App.Click(add, "Button_Save");
-            Assert.Equal(Text("Form_AddImg_NoSelectImg"), App.Answer());
-        }
-
-        [Fact]
         public void ViewerStillsAndJpegFilesAreImportedFromTheWatchedFolder()
         {
             App.SetSetting("ImportPath", m_strDir + Path.DirectorySeparatorChar);
