@@ -611,8 +611,16 @@ namespace EllaFen
 
         private void TextBox_OralDescription_TextChanged(object sender, EventArgs e)
         {
-            if (!m_bShowUI) return;
-            if (m_nNowSelectIndex < 0 || m_nNowSelectIndex >= m_strOralDescription.Count) return;
+            if (!m_bShowUI)
+            {
+                return;
+            }
+
+            if (m_nNowSelectIndex < 0 || m_nNowSelectIndex >= m_strOralDescription.Count)
+            {
+                return;
+            }
+
             m_strOralDescription[m_nNowSelectIndex] = TextBox_OralDescription.Text;
         }
 

@@ -2183,10 +2183,7 @@ namespace EllaFen.FileMgr
 
                         msCell_Row5 = new PdfPCell(ms_image_right);
                         msCell_Row5.Colspan = 4;
-                        // Each image cell fills its 4-column half of the 8-column row pair, in one
-                        // row: iTextSharp.LGPLv2.Core (iText 4.1.6) throws on the next cell when
-                        // rowspans from above cover a whole row, as both image halves did with
-                        // rowspan 10 (iTextSharp 5 moved on to the next free row).
+                        // Each image cell fills its 4-column half of the 8-column row pair.
                         msCell_Row5.PaddingBottom = 5;
                         msCell_Row5.HorizontalAlignment = 1;
                         msCell_Row5.VerticalAlignment = 1;
@@ -5395,8 +5392,6 @@ namespace EllaFen.FileMgr
         }
         #endregion
 
-        #endregion
-
         /// <summary>
         /// The image as JPEG bytes, the form that iTextSharp's Image.GetInstance takes.
         /// </summary>
@@ -5408,5 +5403,7 @@ namespace EllaFen.FileMgr
                 return ms.ToArray();
             }
         }
+
+        #endregion
     }
 }
