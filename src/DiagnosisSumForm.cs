@@ -26,6 +26,7 @@ namespace EllaFen
 
             TextBox_Memo.Text = "";
             m_bSaved = false;
+            this.ActiveControl = TextBox_Memo;
         }
 
         public void ChangeUILanguage()

@@ -447,7 +447,7 @@ namespace EllaFen
             string rejectData = "";
 
             // Unlike Button_Save_Click, the record is closed here without the summary dialog or a
-            // confirmation, using whatever m_strSumDignosis currently holds.
+            // confirmation, using whatever m_strSumDignosis holds for this record.
             if (is_closed) {
 
                 // 取醫師姓名

@@ -248,12 +248,13 @@ namespace EllaFen
 
         /// <summary>
         /// Must run before ConstructUI. The record id selects the rows and the member id locates
-        /// the image files.
+        /// the image files. The record starts with no summary.
         /// </summary>
         public void SetParams(int nMemebrID, int nRecordID, string strSelectDivision, string strSubDivision, int nDoctorID)
         {
             m_nMemebrID = nMemebrID;
             m_nRecordID = nRecordID;
+            m_strSumDignosis = "";
             m_strSelectDivision = strSelectDivision;
             m_strSubSelectDDivision = strSubDivision;
             m_nDoctorID = nDoctorID;

@@ -246,6 +246,53 @@ namespace EllaFen.Tests
             });
         }
 
+        [Fact]
+        public void SummaryOfOneRecordIsNotWrittenToTheNext()
+        {
+            Run(root =>
+            {
+                int nIvy = AddRecord(AddPatient("Ivy", "I9"), "eye", "2024-01-01", 1);
+                int nHenry = AddRecord(AddPatient("Henry", "H8"), "eye", "2024-01-02", 1);
+                int nGrace = AddRecord(AddPatient("Grace", "G7"), "eye", "2024-01-03", 1);
+                DoctorForm list = OpenCaseList(root);
+                Func<DoctorDiagnosisForm> openWithFinding = () =>
+                {
+                    DoctorDiagnosisForm d = OpenRow(list, 0);
+                    App.On(d, () => { Get<List<CheckBox>>(d, "m_NormalCheckBoxList")[1].Checked = true; });
+                    return d;
+                };
+
+                // Grace's record is closed with a summary.
+                App.Click(openWithFinding(), "Button_Save");
+                DiagnosisSumForm sum = App.WaitFor<DiagnosisSumForm>();
+                App.SetText(sum, "TextBox_Memo", "OD haemorrhage, refer");
+                // A mouse click on Save gives it the focus.
+                App.On(sum, () => Get<Button>(sum, "Button_Save").Select());
+                App.Click(sum, "Button_Save");
+                App.Answer(DialogResult.Yes);
+                App.WaitFor<DoctorForm>();
+                Assert.Equal("OD haemorrhage, refer", Rows("SELECT memo FROM UploadRecord WHERE record_id=@r", "@r", nGrace)[0]["memo"].ToString());
+
+                // Henry's, complete, is closed by saving a new image, with no summary.
+                DoctorDiagnosisForm diag = openWithFinding();
+                Tool(diag, "btn_SaveImg");
+                Hashtable rec = Rows("SELECT * FROM UploadRecord WHERE record_id=@r", "@r", nHenry)[0];
+                Assert.Equal("1", rec["is_closed"].ToString());
+                Assert.Equal("", rec["memo"].ToString());
+                App.Click(diag, "Button_Back");
+                App.WaitFor<DoctorForm>();
+
+                // The summary dialog, shown again for Ivy's record, takes the typing in its text box.
+                App.Click(openWithFinding(), "Button_Save");
+                sum = App.WaitFor<DiagnosisSumForm>();
+                Assert.Same(Get<TextBox>(sum, "TextBox_Memo"), App.On(sum, () => sum.ActiveControl));
+                App.Click(sum, "Button_Save");
+                App.Answer(DialogResult.Yes);
+                App.WaitFor<DoctorForm>();
+                Assert.Equal("1", Rows("SELECT is_closed FROM UploadRecord WHERE record_id=@r", "@r", nIvy)[0]["is_closed"].ToString());
+            });
+        }
+
         /// <summary>The client point of PictureBox_Img over point (x, y) of the 800x600 photo.</summary>
         private static Point Client(DoctorDiagnosisForm d, int x, int y)
         {
