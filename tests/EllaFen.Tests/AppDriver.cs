@@ -156,15 +156,22 @@ namespace EllaFen.Tests
             }
         }
 
-        /// <summary>Runs func on the form's UI thread and returns its result.</summary>
+        /// <summary>
+        /// Runs func on the form's UI thread and returns its result. A UI thread that does not
+        /// answer within a minute fails the test instead of hanging the run.
+        /// </summary>
         public static R On<R>(Control c, Func<R> func)
         {
-            return (R)c.Invoke(func);
+            if (!c.InvokeRequired) return func();
+            IAsyncResult result = c.BeginInvoke(func);
+            if (!result.AsyncWaitHandle.WaitOne(60000))
+                throw new TimeoutException("The UI thread of " + c.GetType().Name + " did not answer");
+            return (R)c.EndInvoke(result);
         }
 
         public static void On(Control c, Action action)
         {
-            c.Invoke(action);
+            On(c, () => { action(); return true; });
         }
 
         public static object Field(object o, string strName)

@@ -33,8 +33,10 @@ namespace EllaFen.Tests
         {
             Directory.CreateDirectory(m_strDir);
             App.Reset();
-            // The open-file dialog starts here (it would start in My Pictures).
-            App.SetSetting("ImportManualPath", m_strDir);
+            // The open-file dialog starts in an empty folder (it would start in My Pictures): Mono's
+            // dialog deadlocks when Open is pressed while it still makes thumbnails of a folder's images.
+            Directory.CreateDirectory(Path.Combine(m_strDir, "empty"));
+            App.SetSetting("ImportManualPath", Path.Combine(m_strDir, "empty"));
         }
 
         public void Dispose()
