@@ -829,6 +829,9 @@ namespace EllaFen
                 btn_ZoomIn.BackgroundImage = UseImage.Zoom;
                 return;
             }
+            if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) {
+                return;
+            }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap bm = (Bitmap)img;
             Image<Bgr, Byte> imgsrc = new Image<Bgr, byte>((Bitmap)bm);
