@@ -837,7 +837,7 @@ namespace EllaFen
             this.CheckBox_Oral.Name = "CheckBox_Oral";
             this.CheckBox_Oral.Size = new System.Drawing.Size(158, 21);
             this.CheckBox_Oral.TabIndex = 6;
-            this.CheckBox_Oral.Text = "眼科";
+            this.CheckBox_Oral.Text = "口腔科";
             this.CheckBox_Oral.UseVisualStyleBackColor = false;
             // 
             // DoctorForm
