@@ -62,10 +62,10 @@ namespace EllaFen.FileMgr
                 //Step 1: Check whether text file exist or not, return false if inexistent
                 if (!File.Exists(strFileName))
                     return false;
-                // This reads with the system ANSI code page unless a byte order mark is present.
+                // This reads as UTF-8 unless a byte order mark is present.
                 // StreamReader honors the mark, so the UTF-16 file written by SaveParams reads
                 // correctly.
-                StreamReader r = new StreamReader(strFileName, System.Text.Encoding.Default);
+                StreamReader r = new StreamReader(strFileName, System.Text.Encoding.UTF8);
                 if (r == null)
                     return false;
                 //Step 2: To obtain all contents from INI file
@@ -74,12 +74,13 @@ namespace EllaFen.FileMgr
                 string strDoString;
                 while ((strDoString = r.ReadLine()) != null)
                 {
-                    // Any line containing both brackets counts as a header, and this test comes
-                    // before the '=' test. The name is the text between the first and last
-                    // characters, so "[Params]" gives "Params".
-                    if (strDoString.Contains("[") && strDoString.Contains("]"))
+                    // A line that starts with '[' and contains ']' counts as a header, and this test
+                    // comes before the '=' test. The name is the text between '[' and the first
+                    // ']', so "[Params]" gives "Params".
+                    string strTrimLine = strDoString.Trim();
+                    if (strTrimLine.StartsWith("[") && strTrimLine.Contains("]"))
                     {//Find some data in []
-                        string strAppName = strDoString.Substring(1, strDoString.Length - 2);
+                        string strAppName = strTrimLine.Substring(1, strTrimLine.IndexOf("]") - 1);
                         strAppName = strAppName.Trim();
                         if (strAppName != null && strAppName.Equals("") == false)
                         {
@@ -261,6 +262,7 @@ namespace EllaFen.FileMgr
                 }
                 //Step 3: To save setup file
                 StreamWriter setFile = File.CreateText(strFileName);
+                bool bSaved = true;
                 try
                 {
                     // Sections are written in Hashtable enumeration order, not the order they had
@@ -270,7 +272,7 @@ namespace EllaFen.FileMgr
                         setFile.WriteLine("[" + appElement.Key.ToString() + "]");
                         // Each value must be an index string that fits DataList. An out-of-range
                         // index throws mid-write; the error is logged, the file is left partial,
-                        // and the method still returns true.
+                        // and the method returns false.
                         int nIndex = Convert.ToInt32(appElement.Value.ToString());
                         foreach (DictionaryEntry dataElement in DataList[nIndex])
                         {
@@ -281,13 +283,14 @@ namespace EllaFen.FileMgr
                 catch (Exception ex)
                 {
                     mLogManager.InsertLog(ex.Message);
+                    bSaved = false;
                 }
                 finally
                 {
                     setFile.Close();
                 }
                 mUtilityManager.SetNowDirectory();
-                return true;
+                return bSaved;
             }
         #endregion
     }
