@@ -245,21 +245,24 @@ namespace EllaFen
                             String strTemp_Gateway = mRegeditManager.GetString(RootForm.m_strProductName, "LocalEnthernetGateway");
                             String strTemp_DNS1 = mRegeditManager.GetString(RootForm.m_strProductName, "LocalEnthernetDNS1");
                             String strTemp_DNS2 = mRegeditManager.GetString(RootForm.m_strProductName, "LocalEnthernetDNS2");
+                            WifiAdapterInfo TempInfo = new WifiAdapterInfo();
+                            String strAdaptIndex = "";
+                            if (m_WifiManager.GetNetInfo(strTempAdapt, ref TempInfo))
+                            {
+                                strAdaptIndex = TempInfo.strIndex;
+                            }
                             if (strTemp_IP.Equals("0.0.0.0") || strTemp_IP.Equals(""))
                             {
-                                if (false == m_WifiManager.SetAutoIP(strTempAdapt))
+                                if (false == m_WifiManager.SetAutoIP(strAdaptIndex))
                                 {
                                     MessageBox.Show("Dynamic ip" + RootForm.m_LangList.GetString("Strings_WifiConnectFail_Msg"), RootForm.m_LangList.GetString("Strings_Warn_Title"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 }
                             }
                             else
                             {
-                                if (false == m_WifiManager.SetAutoIP(strTempAdapt))
+                                if (false == m_WifiManager.SetStaticIP(strAdaptIndex, strTemp_IP, strTemp_Submask, strTemp_Gateway, strTemp_DNS1, strTemp_DNS2))
                                 {
-                                    if (false == m_WifiManager.SetStaticIP(strTempAdapt, strTemp_IP, strTemp_Submask, strTemp_Gateway, strTemp_DNS1, strTemp_DNS2))
-                                    {
-                                        MessageBox.Show("Fix ip" + RootForm.m_LangList.GetString("Strings_WifiConnectFail_Msg"), RootForm.m_LangList.GetString("Strings_Warn_Title"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                    }
+                                    MessageBox.Show("Fix ip" + RootForm.m_LangList.GetString("Strings_WifiConnectFail_Msg"), RootForm.m_LangList.GetString("Strings_Warn_Title"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 }
                             }
                         }
@@ -411,8 +414,8 @@ namespace EllaFen
                     }
                     else
                     {
-                        // SetAutoIP gets the adapter index from GetNetInfo. If that lookup fails,
-                        // an empty index is passed.
+                        // SetAutoIP and SetStaticIP get the adapter index from GetNetInfo. If that
+                        // lookup fails, an empty index is passed.
                         WifiAdapterInfo TempInfo = new WifiAdapterInfo();
                         String strAdaptIndex = "";
                         if(m_WifiManager.GetNetInfo(strTempAdapt, ref TempInfo))
@@ -433,14 +436,9 @@ namespace EllaFen
                         }
                         else
                         {
-                            if (false == m_WifiManager.SetAutoIP(strAdaptIndex))
+                            if (false == m_WifiManager.SetStaticIP(strAdaptIndex, strTemp_IP, strTemp_Submask, strTemp_Gateway, strTemp_DNS1, strTemp_DNS2))
                             {
-                                // SetStaticIP takes the adapter name, while SetAutoIP above takes
-                                // the index.
-                                if (false == m_WifiManager.SetStaticIP(strTempAdapt, strTemp_IP, strTemp_Submask, strTemp_Gateway, strTemp_DNS1, strTemp_DNS2))
-                                {
-                                    MessageBox.Show("Fix ip" + RootForm.m_LangList.GetString("Strings_WifiConnectFail_Msg"), RootForm.m_LangList.GetString("Strings_Warn_Title"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                }
+                                MessageBox.Show("Fix ip" + RootForm.m_LangList.GetString("Strings_WifiConnectFail_Msg"), RootForm.m_LangList.GetString("Strings_Warn_Title"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                         }
                     }
