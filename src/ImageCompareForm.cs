@@ -241,6 +241,7 @@ namespace EllaFen
             // No record for this date and flow_id leaves the thumbnail strip empty.
             if (htblist_tmpRecordData == null)
             {
+                PictureBox_Img.Image = null;//左側的UI
                 return;
             }
             //抓ImageRecord資料
