@@ -96,6 +96,7 @@ namespace EllaFen
                 Label_Password2.Text = RootForm.m_LangList.GetString("Form_ManagerAdd_Label_Password2");
 
                 TextBox_ID.Enabled = true;
+                TextBox_Name.Enabled = true;
                 Panel_OldPassword.Visible = false;
                 Panel_ResetPassowrd.Visible = false;
                 ClearUIData();
