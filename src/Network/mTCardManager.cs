@@ -121,7 +121,7 @@ namespace EllaFen.Network
                         // Dictionary.Add throws if the same name appears twice.
                         rstList.Add(strVal[1], nSize);
                     }
-                    else
+                    else if (!nTpye.Equals("folder") && !strVal[2].Equals("0"))
                     {
                         rstList.Add(strVal[1], nSize);
                     }
