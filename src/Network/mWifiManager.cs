@@ -345,6 +345,7 @@ namespace EllaFen.Network
                 {
                     if (m_bNowHaveConnect)
                     {
+                        bRetVal = false;
                         break;
                     }
                     else
@@ -402,8 +403,9 @@ namespace EllaFen.Network
                             authReq.Password = strPwd;
                             bTryConnect = true;
 
-                            // Both flags are reset before the async call so a result left from an
+                            // The flags are reset before the async call so a result left from an
                             // earlier attempt cannot end this wait.
+                            m_bChangeFinish = false;
                             m_bConnectFinish = false;
                             m_bConnectResult = false;
                             item.ConnectAsync(authReq, true, OnConnectedComplete);
