@@ -127,8 +127,8 @@ namespace EllaFen
 
         /// <summary>
         /// Restoring replaces the whole Database folder beside the executable with the archive
-        /// contents. The order is: delete the folder recursively, recreate it empty, then
-        /// decompress into it.
+        /// contents. The order is: move the folder aside, recreate it empty, then decompress into
+        /// it. On failure the moved folder is put back; on success it is deleted.
         /// </summary>
         private void Button_ImportBackup_Click(object sender, EventArgs e)
         {
@@ -162,14 +162,15 @@ namespace EllaFen
 
             //要取代Database Folder的位置.....
             string strDatabasePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Database\\";
+            string strOldDatabasePath = strDatabasePath.TrimEnd('\\') + "_" + Guid.NewGuid().ToString("N");
 
             this.Cursor = Cursors.WaitCursor;
 
             try {
 
-                // If this delete throws, the cursor is reset, the message logged and nothing is
+                // If this move throws, the cursor is reset, the message logged and nothing is
                 // extracted.
-                Directory.Delete(strDatabasePath, true);
+                Directory.Move(strDatabasePath.TrimEnd('\\'), strOldDatabasePath);
                
             }
             catch(Exception ee) {
@@ -180,16 +181,29 @@ namespace EllaFen
                 return;
             }
 
-            // The recursive delete removed the folder itself, so it is recreated to give
+            // The move removed the folder itself, so it is recreated to give
             // DeCompress an existing target.
             Directory.CreateDirectory(strDatabasePath);
 
             if (mZipManager.DeCompress(strDatabasePath, strMbakFileFullPath) == false)
             {
+                try {
+                    Directory.Delete(strDatabasePath, true);
+                    Directory.Move(strOldDatabasePath, strDatabasePath.TrimEnd('\\'));
+                }
+                catch (Exception ee) {
+                    mLogManager.InsertLog(ee.Message);
+                }
                 MessageBox.Show(RootForm.m_LangList.GetString("Form_Setup_RecoverBackupNG"), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else {
 
+                try {
+                    Directory.Delete(strOldDatabasePath, true);
+                }
+                catch (Exception ee) {
+                    mLogManager.InsertLog(ee.Message);
+                }
                 MessageBox.Show(RootForm.m_LangList.GetString("Form_Setup_RecoverBackupOK"), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             } 
          
