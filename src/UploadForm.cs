@@ -227,7 +227,7 @@ namespace EllaFen
                     parameters.Add("@is_closed", "0");
                     parameters.Add("@memo", "");
                     parameters.Add("@doctorname", "");
-                    parameters.Add("reserveInt1", "0");
+                    parameters.Add("@reserveInt1", "0");
                     if (!SQL.SetData(strSQL, parameters))
                     {
                         return false;
@@ -1046,7 +1046,8 @@ namespace EllaFen
                 {
                     Label_ShowMsg.Text = RootForm.m_LangList.GetString("MySQL_Update_Record_NG");
                 });
-                return true;
+                m_strShowMsg = RootForm.m_LangList.GetString("MySQL_Update_Record_NG");
+                return false;
             }
 
             this.Invoke((MethodInvoker)delegate()
