@@ -436,8 +436,30 @@ namespace EllaFen {
         private void ClearImgPanelSkin() {
             // The panel and its status list are cleared together, so the status positions start
             // again at 0 with the next images added.
-            FlowLayoutPanel_SkinImg.Controls.Clear();
+            ClearImgPanel(FlowLayoutPanel_SkinImg);
             m_nUploadFinish_Skin.Clear();
+        }
+
+        /// <summary>
+        /// Empties one image display area and disposes its thumbnails with the images loaded for
+        /// them.
+        /// </summary>
+        private void ClearImgPanel(FlowLayoutPanel panFlow) {
+            List<Control> lstOldPanels = new List<Control>();
+            foreach (Control ctrlPanel in panFlow.Controls)
+                lstOldPanels.Add(ctrlPanel);
+            panFlow.Controls.Clear();
+            foreach (Control ctrlPanel in lstOldPanels) {
+                foreach (Control ctrlChild in ctrlPanel.Controls) {
+                    PictureBox picOld = ctrlChild as PictureBox;
+                    if ((null != picOld) && (null != picOld.Image)) {
+                        Image imgOld = picOld.Image;
+                        picOld.Image = null;
+                        imgOld.Dispose();
+                    }
+                }
+                ctrlPanel.Dispose();
+            }
         }
 
         /// <summary>
@@ -670,9 +692,9 @@ namespace EllaFen {
         private void ClearImgPanelENT() {
             // All three ENT panels and the status list are cleared together, because one status
             // list and one tag numbering span all three panels.
-            FlowLayoutPanel_Ear.Controls.Clear();
-            FlowLayoutPanel_Nose.Controls.Clear();
-            FlowLayoutPanel_Throat.Controls.Clear();
+            ClearImgPanel(FlowLayoutPanel_Ear);
+            ClearImgPanel(FlowLayoutPanel_Nose);
+            ClearImgPanel(FlowLayoutPanel_Throat);
             m_nUploadFinish_ENT.Clear();
         }
 
@@ -868,7 +890,7 @@ namespace EllaFen {
         private void ClearImgPanelEnd() {
             // The panel and its status list are cleared together, so the status positions start
             // again at 0.
-            FlowLayoutPanel_EndImg.Controls.Clear();
+            ClearImgPanel(FlowLayoutPanel_EndImg);
             m_nUploadFinish_End.Clear();
         }
 
@@ -878,7 +900,7 @@ namespace EllaFen {
         private void ClearImgPanelOral() {
             // The panel and its status list are cleared together, so the status positions start
             // again at 0.
-            FlowLayoutPanel_OralImg.Controls.Clear();
+            ClearImgPanel(FlowLayoutPanel_OralImg);
             m_nUploadFinish_Oral.Clear();
         }
     }
