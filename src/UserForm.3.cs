@@ -444,22 +444,23 @@ namespace EllaFen
                     Hashtable hashTableResult1, hashTableResult2, hashTableResult3;
                     //----
                     mSQLiteControl = new FileMgr.mSQLiteControl();
-                    strSql = "SELECT record_id FROM UploadRecord WHERE member_id=@member_id and date=@date and flow_id=@flow_id";
+                    strSql = "SELECT record_id FROM UploadRecord WHERE member_id=@member_id and date=@date and flow_id=@flow_id and division=@division";
                     hashTable = new Hashtable();
                     hashTable.Clear();
                     hashTable.Add("@member_id", m_nNowMemberID);
                     hashTable.Add("@date", strDate);
                     hashTable.Add("@flow_id", nDateID.ToString());
+                    hashTable.Add("@division", new string[] { "eye", "skin", "ENT", "general", "oral" }[m_nSelectDivision]);
                     hashTableResult1 = mSQLiteControl.GetSingleData(strSql, hashTable);
                     //----
                     strSql = "SELECT COUNT(*) AS CC From ImageRecord WHERE record_id=@record_id";
                     hashTable.Clear();
-                    hashTable.Add("@record_id", hashTableResult1["record_id"].ToString());
+                    hashTable.Add("@record_id", hashTableResult1 == null ? "-1" : hashTableResult1["record_id"].ToString());
                     hashTableResult2 = mSQLiteControl.GetSingleData(strSql, hashTable);
                     //----
                     strSql = "SELECT COUNT(*) AS CC From ImageRecord WHERE record_id=@record_id and upload=1";
                     hashTable.Clear();
-                    hashTable.Add("@record_id", hashTableResult1["record_id"].ToString());
+                    hashTable.Add("@record_id", hashTableResult1 == null ? "-1" : hashTableResult1["record_id"].ToString());
                     hashTableResult3 = mSQLiteControl.GetSingleData(strSql, hashTable);
                     //----
                     if (hashTableResult2["CC"].ToString().Equals(hashTableResult3["CC"].ToString()) == true)
