@@ -933,10 +933,10 @@ namespace EllaFen
         /// </summary>
         private void ClearImgPanelEye()
         {
-            FlowLayoutPanel_Fundus_Right.Controls.Clear();
-            FlowLayoutPanel_Fundus_Left.Controls.Clear();
-            FlowLayoutPanel_Anterior_Right.Controls.Clear();
-            FlowLayoutPanel_Anterior_Left.Controls.Clear();
+            ClearImgPanel(FlowLayoutPanel_Fundus_Right);
+            ClearImgPanel(FlowLayoutPanel_Fundus_Left);
+            ClearImgPanel(FlowLayoutPanel_Anterior_Right);
+            ClearImgPanel(FlowLayoutPanel_Anterior_Left);
 
             m_nUploadFinish_Eye.Clear();
         }
