@@ -18,6 +18,7 @@ namespace EllaFen
             // For these product names the button does nothing.
             if (RootForm.m_strProductName == "Free_SB1" || RootForm.m_strProductName == "SB1") { return; }
 
+            if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
             Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
@@ -85,6 +86,7 @@ namespace EllaFen
                 btn_ZoomIn.BackgroundImage = (Bitmap)UseImage.Zoom;
                 Disable_ZoomIn();
             }
+            if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
             Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
@@ -333,6 +335,7 @@ namespace EllaFen
         /// </summary>
         private void trackBar_Brightness_MouseUp(object sender, MouseEventArgs e)
         {
+            if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
             Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
@@ -358,6 +361,7 @@ namespace EllaFen
 
         private void trackBar_Contrast_MouseUp(object sender, MouseEventArgs e)
         {
+            if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
             Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
@@ -381,6 +385,7 @@ namespace EllaFen
 
         private void trackBar_Saturation_MouseUp(object sender, MouseEventArgs e)
         {
+            if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
             Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
@@ -404,6 +409,7 @@ namespace EllaFen
 
         private void trackBar_Exposure_MouseUp(object sender, MouseEventArgs e)
         {
+            if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
             Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
@@ -427,6 +433,7 @@ namespace EllaFen
 
         private void trackBar_TuningR_MouseUp(object sender, MouseEventArgs e)
         {
+            if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
             Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
@@ -450,6 +457,7 @@ namespace EllaFen
 
         private void trackBar_TuningG_MouseUp(object sender, MouseEventArgs e)
         {
+            if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
             Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
@@ -473,6 +481,7 @@ namespace EllaFen
        
         private void trackBar_TuningB_MouseUp(object sender, MouseEventArgs e)
         {
+            if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
             Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
