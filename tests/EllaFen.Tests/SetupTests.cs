@@ -378,6 +378,14 @@ namespace EllaFen.Tests
             Choose(strBackup);
             Assert.Equal(Msg("Form_Setup_RecoverBackupOK"), App.Answer());
             Assert.Equal("Nurse", Account("nurse")["fname"]);
+
+            // A file that is not an archive leaves the database as it was.
+            string strBad = Path.Combine(strDir, "bad.mbak");
+            File.WriteAllText(strBad, "not an archive");
+            App.Click(setup, "Button_ImportBackup");
+            Choose(strBad);
+            Assert.Equal(Msg("Form_Setup_RecoverBackupNG"), App.Answer());
+            Assert.Equal("Nurse", Account("nurse")["fname"]);
             Quit();
         }
 

@@ -284,9 +284,11 @@ namespace EllaFen.Tests
         {
             App.Reset();
             RootForm root = App.StartToMenu();
+            ((bool[])typeof(RootForm).GetField("m_bDivision", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))[1] = true;
             int nAlice = AddPatient("Alice", "A123456789", "MED12345", "0911222333", "D1", "Unit");
             AddPatient("Bob", "B987654321", "MED99", "0922333444", "D2", "Unit");
             AddVisit(nAlice, "eye", Past, "OD Fundus 1");
+            AddVisit(nAlice, "skin", Past, "FH Face 0");
             UserSelectForm list = OpenList(root);
             UserForm user = OpenPatient(list, "Alice");
 
@@ -320,6 +322,14 @@ namespace EllaFen.Tests
             PickDate(user, "ListView_Date_Eye", 2);
             Assert.False(App.On(user, () => Get<TextBox>(user, "TextBox_RightBCVA").Enabled));
             Assert.False(App.On(user, () => Get<CheckBox>(user, "CheckBox_HaveDiabetes").AutoCheck));
+            Assert.False(App.On(user, () => Get<Button>(user, "Button_Upload").Visible));
+            // The skin visit of that day still has an image to upload, whatever the eye visit's are.
+            // Leaving the locked visit's box first says that it is not saved.
+            TabControl tabs = Get<TabControl>(user, "TabControl_Division");
+            tabs.BeginInvoke((MethodInvoker)delegate { tabs.SelectedTab = Get<TabPage>(user, "TabPage_Skin"); });
+            Assert.Equal(Msg("Form_User_AddImgHave2"), App.Answer());
+            PickDate(user, "ListView_Date_Skin", 1);
+            Assert.True(App.On(user, () => Get<Button>(user, "Button_Upload").Visible));
             App.Stop();
         }
 
