@@ -35,9 +35,9 @@ namespace EllaFen
 
             // 更新影像
             currentImg = (Bitmap)m_ImgList[m_nNowSelectIndex];
-            Image<Bgr, Byte> imgsrc = new Image<Bgr, byte>((Bitmap)currentImg);
+            Image<Bgr, Byte> imgsrc = new Image<Bgr, byte>(currentImg);
             // ImgSave keeps a full-resolution copy, while the editing images below are half size.
-            ImgSave = new Image<Bgr, byte>((Bitmap)currentImg);
+            ImgSave = new Image<Bgr, byte>(currentImg);
 
 
             Size ori_imgsize = Emgu.CV.CvInvoke.cvGetSize(imgsrc);
@@ -834,7 +834,7 @@ namespace EllaFen
             }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap bm = (Bitmap)img;
-            Image<Bgr, Byte> imgsrc = new Image<Bgr, byte>((Bitmap)bm);
+            Image<Bgr, Byte> imgsrc = new Image<Bgr, byte>(bm);
             // The output buffer is sized to the full-resolution original, not to the half-size
             // working image.
             ImgOut = new Image<Bgr, byte>(Emgu.CV.CvInvoke.cvGetSize(imgsrc));

@@ -21,7 +21,7 @@ namespace EllaFen
             if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
-            Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
+            Image<Bgr, Byte> OImg = new Image<Bgr, byte>(pic);
             // The display works at half size in both dimensions. For example, 800x600 becomes
             // 400x300. ImgFineTune and ImgDraw must have this size for the copies into them to
             // work.
@@ -34,7 +34,7 @@ namespace EllaFen
             if (m_bZoom)
             {
                 Disable_ZoomIn();
-                btn_ZoomIn.BackgroundImage = (Bitmap)UseImage.Zoom;
+                btn_ZoomIn.BackgroundImage = UseImage.Zoom;
             }
 
             bImgEdit = true;
@@ -83,13 +83,13 @@ namespace EllaFen
 
             if (m_bZoom)
             {
-                btn_ZoomIn.BackgroundImage = (Bitmap)UseImage.Zoom;
+                btn_ZoomIn.BackgroundImage = UseImage.Zoom;
                 Disable_ZoomIn();
             }
             if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
-            Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
+            Image<Bgr, Byte> OImg = new Image<Bgr, byte>(pic);
             Image<Bgr, Byte> Original = OImg.Resize(0.5, Inter.Linear);
             
             // The unedited half-size image is shown, and then the working copies are rebuilt from
@@ -338,7 +338,7 @@ namespace EllaFen
             if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
-            Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
+            Image<Bgr, Byte> OImg = new Image<Bgr, byte>(pic);
             Image<Bgr, Byte> Original = OImg.Resize(0.5, Inter.Linear);
             if (m_bZoom) { Disable_ZoomIn(); }
             bImgEdit = true;
@@ -364,7 +364,7 @@ namespace EllaFen
             if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
-            Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
+            Image<Bgr, Byte> OImg = new Image<Bgr, byte>(pic);
             Image<Bgr, Byte> Original = OImg.Resize(0.5, Inter.Linear);
             if (m_bZoom) { Disable_ZoomIn(); }
             bImgEdit = true;
@@ -388,7 +388,7 @@ namespace EllaFen
             if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
-            Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
+            Image<Bgr, Byte> OImg = new Image<Bgr, byte>(pic);
             Image<Bgr, Byte> Original = OImg.Resize(0.5, Inter.Linear);
             if (m_bZoom) { Disable_ZoomIn(); }
             bImgEdit = true;
@@ -412,7 +412,7 @@ namespace EllaFen
             if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
-            Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
+            Image<Bgr, Byte> OImg = new Image<Bgr, byte>(pic);
             Image<Bgr, Byte> Original = OImg.Resize(0.5, Inter.Linear);
             if (m_bZoom) { Disable_ZoomIn(); }
             bImgEdit = true;
@@ -436,7 +436,7 @@ namespace EllaFen
             if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
-            Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
+            Image<Bgr, Byte> OImg = new Image<Bgr, byte>(pic);
             Image<Bgr, Byte> Original = OImg.Resize(0.5, Inter.Linear);
             if (m_bZoom) { Disable_ZoomIn(); }
             bImgEdit = true;
@@ -460,7 +460,7 @@ namespace EllaFen
             if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
-            Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
+            Image<Bgr, Byte> OImg = new Image<Bgr, byte>(pic);
             Image<Bgr, Byte> Original = OImg.Resize(0.5, Inter.Linear);
             if (m_bZoom) { Disable_ZoomIn(); }
             bImgEdit = true;
@@ -484,7 +484,7 @@ namespace EllaFen
             if (0 > m_nNowSelectIndex || m_nNowSelectIndex >= m_ImgList.Count) { return; }
             Image img = m_ImgList[m_nNowSelectIndex];
             Bitmap pic = (Bitmap)img;
-            Image<Bgr, Byte> OImg = new Image<Bgr, byte>((Bitmap)pic);
+            Image<Bgr, Byte> OImg = new Image<Bgr, byte>(pic);
             Image<Bgr, Byte> Original = OImg.Resize(0.5, Inter.Linear);
             if (m_bZoom) { Disable_ZoomIn(); }
             bImgEdit = true;

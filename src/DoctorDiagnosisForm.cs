@@ -584,10 +584,10 @@ namespace EllaFen
             {
                 currentImg = (Bitmap)m_ImgList[0];
 
-                Image<Bgr, Byte> image_Source = new Emgu.CV.Image<Emgu.CV.Structure.Bgr, byte>((Bitmap)currentImg);
+                Image<Bgr, Byte> image_Source = new Emgu.CV.Image<Emgu.CV.Structure.Bgr, byte>(currentImg);
                 // This replaces the ImgSave set inside the loop, so ImgSave ends as a full-size
                 // copy of the first image.
-                ImgSave = new Emgu.CV.Image<Emgu.CV.Structure.Bgr, byte>((Bitmap)currentImg);
+                ImgSave = new Emgu.CV.Image<Emgu.CV.Structure.Bgr, byte>(currentImg);
 
                 System.Drawing.Size sSrcSize1 = CvInvoke.cvGetSize(image_Source);
                 Image<Bgr, Byte> image_ImgTmp = new Image<Bgr, Byte>(sSrcSize1.Width, sSrcSize1.Height);
@@ -736,8 +736,8 @@ namespace EllaFen
             {
                 currentImg = (Bitmap)m_ImgList[0];
             
-                Image<Bgr, Byte> image_Source = new Emgu.CV.Image<Emgu.CV.Structure.Bgr, byte>((Bitmap)currentImg);
-                ImgSave = new Emgu.CV.Image<Emgu.CV.Structure.Bgr, byte>((Bitmap)currentImg);
+                Image<Bgr, Byte> image_Source = new Emgu.CV.Image<Emgu.CV.Structure.Bgr, byte>(currentImg);
+                ImgSave = new Emgu.CV.Image<Emgu.CV.Structure.Bgr, byte>(currentImg);
 
                 System.Drawing.Size sSrcSize1 = CvInvoke.cvGetSize(image_Source);
                 Image<Bgr, Byte> image_ImgTmp = new Image<Bgr, Byte>(sSrcSize1.Width, sSrcSize1.Height);

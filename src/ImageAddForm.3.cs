@@ -596,7 +596,7 @@ namespace EllaFen
         {
             if ((m_bEyeRadioOD[nIndex] || m_bEyeRadioOS[nIndex]) && (m_bEyeRadioFundus[nIndex] || m_bEyeRadioAnterior[nIndex]))
             {
-                this.m_ShortImgPictureBoxList[nIndex].Image = (Image)UseImage.check;
+                this.m_ShortImgPictureBoxList[nIndex].Image = UseImage.check;
                 this.m_ShortImgPictureBoxList[nIndex].Width = 15;
                 this.m_ShortImgPictureBoxList[nIndex].Height = 15;
             }
@@ -615,7 +615,7 @@ namespace EllaFen
         {
             if (m_bSkinLocateFull[nIndex] || m_bSkinLocatePart[nIndex] || m_bSkinFH[nIndex] || m_bSkinFB[nIndex] || m_bSkinFRH[nIndex] || m_bSkinFLH[nIndex] || m_bSkinFRL[nIndex] || m_bSkinFLL[nIndex] || m_bSkinBH[nIndex] || m_bSkinBB[nIndex] || m_bSkinBRH[nIndex] || m_bSkinBLH[nIndex] || m_bSkinBRL[nIndex] || m_bSkinBLL[nIndex])
             {
-                this.m_ShortImgPictureBoxList[nIndex].Image = (Image)UseImage.check;
+                this.m_ShortImgPictureBoxList[nIndex].Image = UseImage.check;
                 this.m_ShortImgPictureBoxList[nIndex].Width = 15;
                 this.m_ShortImgPictureBoxList[nIndex].Height = 15;
             }
@@ -634,7 +634,7 @@ namespace EllaFen
         {
             if (m_bENTE[nIndex] || m_bENTN[nIndex] || m_bENTT[nIndex])
             {
-                this.m_ShortImgPictureBoxList[nIndex].Image = (Image)UseImage.check;
+                this.m_ShortImgPictureBoxList[nIndex].Image = UseImage.check;
                 this.m_ShortImgPictureBoxList[nIndex].Width = 15;
                 this.m_ShortImgPictureBoxList[nIndex].Height = 15;
             }
@@ -654,7 +654,7 @@ namespace EllaFen
         {
             if (!m_strGeneralMainPos[m_nNowSelectIndex].Equals("")) 
             {
-                this.m_ShortImgPictureBoxList[nIndex].Image = (Image)UseImage.check;
+                this.m_ShortImgPictureBoxList[nIndex].Image = UseImage.check;
                 this.m_ShortImgPictureBoxList[nIndex].Width = 15;
                 this.m_ShortImgPictureBoxList[nIndex].Height = 15;
             }
