@@ -94,7 +94,7 @@ namespace EllaFen.Network
         }
 
         /** Private Function **/
-        private Dictionary<string, int> GetList(string ResponseString, string nTpye)
+        private Dictionary<string, int> GetList(string ResponseString, string strListType)
         {
             Dictionary<string, int> rstList = new Dictionary<string, int>();
 
@@ -103,7 +103,7 @@ namespace EllaFen.Network
                 return rstList;
             }
 
-            string strType = nTpye.Equals("folder") ? "0" : "";
+            string strType = strListType.Equals("folder") ? "0" : "";
             // Splitting on '\n' alone leaves any '\r' on the sixth field, which is never parsed.
             string[] strLine = ResponseString.Split('\n');
             foreach (string item in strLine)
@@ -121,7 +121,7 @@ namespace EllaFen.Network
                         // Dictionary.Add throws if the same name appears twice.
                         rstList.Add(strVal[1], nSize);
                     }
-                    else if (!nTpye.Equals("folder") && !strVal[2].Equals("0"))
+                    else if (!strListType.Equals("folder") && !strVal[2].Equals("0"))
                     {
                         rstList.Add(strVal[1], nSize);
                     }
