@@ -1,5 +1,5 @@
 -- Stand-in schema of the upload server (MySQL), made from the columns that the program's SQL
--- reads and writes (UploadForm.cs, SetupForm.2.cs). The real server's schema is not in the tree.
+-- reads and writes (UploadForm.cs, SetupForm_Events.cs). The real server's schema is not in the tree.
 CREATE TABLE IF NOT EXISTS depart_table (
     depart_id INT AUTO_INCREMENT PRIMARY KEY,
     depart VARCHAR(255) NOT NULL
