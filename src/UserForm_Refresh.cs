@@ -452,15 +452,16 @@ namespace EllaFen
                     hashTable.Add("@flow_id", nDateID.ToString());
                     hashTable.Add("@division", new string[] { "eye", "skin", "ENT", "general", "oral" }[m_nSelectDivision]);
                     hashTableResult1 = mSQLiteControl.GetSingleData(strSql, hashTable);
+                    string strRecordID = (hashTableResult1 == null) ? "-1" : hashTableResult1["record_id"].ToString();
                     //----
                     strSql = "SELECT COUNT(*) AS CC From ImageRecord WHERE record_id=@record_id";
                     hashTable.Clear();
-                    hashTable.Add("@record_id", hashTableResult1 == null ? "-1" : hashTableResult1["record_id"].ToString());
+                    hashTable.Add("@record_id", strRecordID);
                     hashTableResult2 = mSQLiteControl.GetSingleData(strSql, hashTable);
                     //----
                     strSql = "SELECT COUNT(*) AS CC From ImageRecord WHERE record_id=@record_id and upload=1";
                     hashTable.Clear();
-                    hashTable.Add("@record_id", hashTableResult1 == null ? "-1" : hashTableResult1["record_id"].ToString());
+                    hashTable.Add("@record_id", strRecordID);
                     hashTableResult3 = mSQLiteControl.GetSingleData(strSql, hashTable);
                     //----
                     if (hashTableResult2["CC"].ToString().Equals(hashTableResult3["CC"].ToString()) == true)
