@@ -162,7 +162,8 @@ namespace EllaFen
 
             //要取代Database Folder的位置.....
             string strDatabasePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Database\\";
-            string strOldDatabasePath = strDatabasePath.TrimEnd('\\') + "_" + Guid.NewGuid().ToString("N");
+            string strDatabaseFolder = strDatabasePath.TrimEnd('\\');
+            string strOldDatabasePath = strDatabaseFolder + "_" + Guid.NewGuid().ToString("N");
 
             this.Cursor = Cursors.WaitCursor;
 
@@ -170,7 +171,7 @@ namespace EllaFen
 
                 // If this move throws, the cursor is reset, the message logged and nothing is
                 // extracted.
-                Directory.Move(strDatabasePath.TrimEnd('\\'), strOldDatabasePath);
+                Directory.Move(strDatabaseFolder, strOldDatabasePath);
                
             }
             catch(Exception ee) {
@@ -189,7 +190,7 @@ namespace EllaFen
             {
                 try {
                     Directory.Delete(strDatabasePath, true);
-                    Directory.Move(strOldDatabasePath, strDatabasePath.TrimEnd('\\'));
+                    Directory.Move(strOldDatabasePath, strDatabaseFolder);
                 }
                 catch (Exception ee) {
                     mLogManager.InsertLog(ee.Message);
