@@ -554,8 +554,9 @@ namespace EllaFen.FileMgr
         #region 是否使用默认文件夹
 
         /// <summary>
-        /// Any value other than "0" for ExportUseDefaultFolder turns the default folder on. The
-        /// folder path is given a trailing "\" so file names can be appended directly.
+        /// Any value other than "0" for ExportUseDefaultFolder turns the default folder on. A set
+        /// folder path is given a trailing "\" so file names can be appended directly; an unset
+        /// one stays empty, which the exports treat as a missing folder.
         /// </summary>
         private void LoadUseDefautFolder()
         {
@@ -569,7 +570,7 @@ namespace EllaFen.FileMgr
             }
 
             m_strDefaultFolder = mRegeditManager.GetString(RootForm.m_strProductName, "ExportDefaultFolder");
-            if (!m_strDefaultFolder.Substring(m_strDefaultFolder.Length - 1, 1).Equals("\\"))
+            if (m_strDefaultFolder.Length > 0 && !m_strDefaultFolder.Substring(m_strDefaultFolder.Length - 1, 1).Equals("\\"))
             {
                 m_strDefaultFolder = m_strDefaultFolder + "\\";
             }
