@@ -5362,8 +5362,9 @@ namespace EllaFen.FileMgr
         public void Export_PDFImg()
         {
             // Reuses the normal PDF export, including its dialogs and its finish message.
-            // m_pdfFilePath is the path that export set.
-            if (!Export_OnlyPDF())
+            // m_pdfFilePath is the path that export set; it stays empty when the export had
+            // nothing to write or its dialog was cancelled.
+            if (!Export_OnlyPDF() || m_pdfFilePath.Equals(""))
             {
                 return;
             }

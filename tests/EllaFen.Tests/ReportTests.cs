@@ -221,6 +221,16 @@ namespace EllaFen.Tests
                 {
                     Assert.Equal(new Size(6611, 9356), page.Size);
                 }
+
+                // With no default folder set, a path is asked for; cancelling it renders nothing.
+                App.SetSetting("ExportDefaultFolder", "");
+                App.Click(review, "Button_Output");
+                Assert.Equal(RootForm.m_LangList.GetString("PDF_DefaultFolderNotExist"), App.Answer(DialogResult.Yes));
+                Form dialog = null;
+                App.Until(() => (dialog = App.OpenForms().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.IsHandleCreated)) != null, 30000, "the save dialog");
+                dialog.BeginInvoke((MethodInvoker)delegate { dialog.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick(); });
+                App.Until(() => App.On(review, () => review.Cursor == Cursors.Default), 30000, "the export to end");
+                Assert.Equal(2, Directory.GetFiles(strOut).Length);
             }
             finally
             {
