@@ -176,8 +176,9 @@ namespace EllaFen.FileMgr
                 bool bFirst = true;
                 // First pass: one SQL parameter per id, each joined onto the WHERE clause. For
                 // "12,7,30" this adds @image_id0=12, @image_id1=7 and @image_id2=30, and appends "
-                // AND image_id=@image_id0 OR image_id=@image_id1 OR image_id=@image_id2". Tokens
-                // are not trimmed, so "12, 7" looks up " 7".
+                // AND (image_id=@image_id0 OR image_id=@image_id1 OR image_id=@image_id2)", so
+                // every id stays within the record. Tokens are not trimmed, so "12, 7" looks up
+                // " 7".
                 while (true)
                 {
                     nIndex = strImgArray.IndexOf(",");
@@ -193,7 +194,7 @@ namespace EllaFen.FileMgr
                         }
                         else
                         {
-                            strSql = strSql + " OR image_id=@image_id" + nParaIdx.ToString();
+                            strSql = strSql + " OR image_id=@image_id" + nParaIdx.ToString() + ")";
                             break;
                         }
                     }
@@ -201,7 +202,7 @@ namespace EllaFen.FileMgr
                     teDataPara.Add("@image_id" + nParaIdx.ToString(), strImgArray.Substring(0, nIndex));
                     if (bFirst)
                     {
-                        strSql = strSql + " AND image_id=@image_id" + nParaIdx.ToString();
+                        strSql = strSql + " AND (image_id=@image_id" + nParaIdx.ToString();
                         bFirst = false;
                     }
                     else
