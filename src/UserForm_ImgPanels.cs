@@ -166,13 +166,13 @@ namespace EllaFen {
             //若有，則分開顯示
             while (true) {
                 // info_code and info_value are parallel lists, split on "^" and paired by
-                // position. Splitting continues only while both strings still have a "^" after
-                // index 0. Otherwise the whole remainder of each string is passed as the last
-                // pair. Example: "A^B^C" with "1^2^3" gives (A,1), (B,2), (C,3), while "A^B" with
-                // "1" gives one call with ("A^B", "1").
+                // position. Splitting continues only while both strings still have a "^", after
+                // index 0 for the code; a value may be empty. Otherwise the whole remainder of each
+                // string is passed as the last pair. Example: "A^B^C" with "1^^3" gives (A,1),
+                // (B,""), (C,3), while "A^B" with "1" gives one call with ("A^B", "1").
                 int nIndex = strInfo01.IndexOf("^");
                 int nIndex2 = strInfo02.IndexOf("^");
-                if ((0 < nIndex) && (0 < nIndex2)) {
+                if ((0 < nIndex) && (0 <= nIndex2)) {
                     string strSubInfo01 = strInfo01.Substring(0, nIndex);
                     string strSubInfo02 = strInfo02.Substring(0, nIndex2);
                     ShowHistoryValue(strSubInfo01, strSubInfo02);

@@ -1640,12 +1640,11 @@ namespace EllaFen.FileMgr
                     nIdx1 = strInfo_code.IndexOf("^");
                     nIdx2 = strInfo_value.IndexOf("^");
 
-                    // Both lists must still hold a separator past position 0 to stay in this
-                    // branch. If either list has run out, or its next token is empty (separator at
-                    // index 0), the loop moves to the final-token branch. That branch compares the
-                    // whole remaining text as one code and then stops, so no pairs after that
-                    // point are read.
-                    if (nIdx1 > 0 && nIdx2 > 0)
+                    // Both lists must still hold a separator to stay in this branch; a value may be
+                    // empty (separator at index 0), as astigmatism sometimes is. Once either list
+                    // has run out, the loop moves to the final-token branch. That branch compares
+                    // the whole remaining text as one code and then stops.
+                    if (nIdx1 > 0 && nIdx2 >= 0)
                     {
                         strInfo_code1 = strInfo_code.Substring(0, nIdx1);
                         strInfo_value1 = strInfo_value.Substring(0, nIdx2);

@@ -128,6 +128,8 @@ namespace EllaFen.Tests
         public void PdfOnlyHasPatientTitlesImagesTagsAndLogos()
         {
             string strOut = Start("eye", "OD Finding1 Memo1", "OS Finding2 Memo2");
+            // The eye measurements with an empty astigmatism value between two others.
+            new mSQLiteControl().SetData("UPDATE UploadRecord SET info_code='BCVA_R^ASTIGMATISM_R^IPRESSURE_R^MEMO_EYE', info_value='0.8^^21.7^Dry eye'", new Hashtable());
             try
             {
                 Assert.Equal(RootForm.m_LangList.GetString("PDF_ExportFinish"), Output(Review("ToolStripMenuItem_PDFOnly")));
@@ -137,7 +139,7 @@ namespace EllaFen.Tests
                 Assert.Equal(new[] { strPdf }, Directory.GetFileSystemEntries(strOut));
                 string strText = Run("pdftotext", "-layout \"" + strPdf + "\" -");
                 foreach (string s in new[] { "Sunny Clinic", "Eye Exam Report", "A123456789", "Amy Lin", "Female", "2026/03/05", "Dr Wang",
-                    "Right (OD)", "Left (OS)", "Finding1", "Finding2", "Memo1", "Memo2", "Visit memo" })
+                    "Right (OD)", "Left (OS)", "Finding1", "Finding2", "Memo1", "Memo2", "Visit memo", "21.7", "Dry eye" })
                 {
                     Assert.Contains(s, strText);
                 }

@@ -288,6 +288,7 @@ namespace EllaFen.Tests
             int nAlice = AddPatient("Alice", "A123456789", "MED12345", "0911222333", "D1", "Unit");
             AddPatient("Bob", "B987654321", "MED99", "0922333444", "D2", "Unit");
             AddVisit(nAlice, "eye", Past, "OD Fundus 1");
+            new mSQLiteControl().SetData("UPDATE UploadRecord SET info_code='ASTIGMATISM_R^IPRESSURE_R', info_value='^17'", new Hashtable());
             AddVisit(nAlice, "skin", Past, "FH Face 0");
             UserSelectForm list = OpenList(root);
             UserForm user = OpenPatient(list, "Alice");
@@ -318,8 +319,9 @@ namespace EllaFen.Tests
             Assert.True(App.On(user, () => Get<CheckBox>(user, "CheckBox_HaveHypertension").Checked));
             Assert.False(App.On(user, () => Get<CheckBox>(user, "CheckBox_HaveDiabetes").Checked));
 
-            // A past visit whose images are all uploaded is locked.
+            // A past visit whose images are all uploaded is locked; an empty value keeps the next.
             PickDate(user, "ListView_Date_Eye", 2);
+            Assert.Equal("17", Text(user, "TextBox_RightPressure"));
             Assert.False(App.On(user, () => Get<TextBox>(user, "TextBox_RightBCVA").Enabled));
             Assert.False(App.On(user, () => Get<CheckBox>(user, "CheckBox_HaveDiabetes").AutoCheck));
             Assert.False(App.On(user, () => Get<Button>(user, "Button_Upload").Visible));
