@@ -1345,6 +1345,18 @@ namespace EllaFen
                     m_PanelList_General[nSelect].BackColor = Color.LightGreen;
                 }
             }
+            else if (6 == m_nSelectDivision)
+            {
+                int nSelect = m_nSelect_Oral - 1;
+                for (int i = 0; i < m_strDescription_Oral.Count; ++i)
+                {
+                    m_PanelList_Oral[i].BackColor = SystemColors.Control;
+                }
+                if (0 <= nSelect && nSelect < m_PanelList_Oral.Count)
+                {
+                    m_PanelList_Oral[nSelect].BackColor = Color.LightGreen;
+                }
+            }
             
         }
         /// <summary>

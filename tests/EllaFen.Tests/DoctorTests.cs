@@ -594,8 +594,9 @@ namespace EllaFen.Tests
         {
             Run(root =>
             {
-                // A second division (skin) gives the phrase editor a second tab.
+                // A second division (skin) gives the phrase editor a second tab, oral a third.
                 App.Field<bool[]>(root, "m_bDivision")[1] = true;
+                App.Field<bool[]>(root, "m_bDivision")[4] = true;
                 CommandForm cmd = OpenPhrases(root, "Panel_Normal");
                 List<TextBox> boxes = Get<List<TextBox>>(cmd, "m_TextBoxList_Eye");
                 TabControl tabs = Get<TabControl>(cmd, "TabControl_Division");
@@ -604,6 +605,12 @@ namespace EllaFen.Tests
                 App.On(cmd, () => { tabs.SelectedIndex = 0; });
                 Assert.Equal("Optic disc normal", App.On(cmd, () => boxes[1].Text));
                 Assert.Equal("Optic disc normal", Get<List<string>>(cmd, "m_strDescription_Eye")[1]);
+
+                // The oral tab highlights its new row too.
+                App.On(cmd, () => { tabs.SelectedTab = Get<TabPage>(cmd, "TabPage_Oral"); });
+                App.Click(cmd, "Button_Add");
+                List<Panel> rows = Get<List<Panel>>(cmd, "m_PanelList_Oral");
+                App.Until(() => App.On(cmd, () => rows.Any(p => p.BackColor == Color.LightGreen)), 10000, "the new oral row's highlight");
             });
         }
 
