@@ -506,10 +506,13 @@ namespace EllaFen
                                                 // Only pictures with exactly one of these three
                                                 // sizes are imported. Any other resolution is
                                                 // skipped without being recorded in file.list, so it
-                                                // is checked again on each scan.
-                                                if ((img.Width == 1920 && img.Height == 1080) || 
-                                                    (img.Width == 2560 && img.Height == 1920) || 
-                                                    (img.Width == 1440 && img.Height == 1080))
+                                                // is checked again on each scan. Only the size is
+                                                // read, so the file is released at once.
+                                                Size imgSize = img.Size;
+                                                img.Dispose();
+                                                if ((imgSize.Width == 1920 && imgSize.Height == 1080) || 
+                                                    (imgSize.Width == 2560 && imgSize.Height == 1920) || 
+                                                    (imgSize.Width == 1440 && imgSize.Height == 1080))
                                                 {
                                                     String img_name;
                                                     img_name = Path.GetFileName(allImgFileList[ais]);
