@@ -54,7 +54,12 @@ namespace EllaFen.Network
             string url = "http://flashair/command.cgi?op=102";
 
             string strResponse = mHttpManager.GetResponse2(url);
-            // Convert.ToInt32 throws if the body is not plain integer text.
+            // An empty body means the card is unreachable, reported as -1. Convert.ToInt32 throws
+            // if the body is not plain integer text.
+            if (strResponse.Equals(""))
+            {
+                return -1;
+            }
             return Convert.ToInt32(strResponse);
         }
         
@@ -63,6 +68,10 @@ namespace EllaFen.Network
             string url = "http://flashair/command.cgi?op=101&DIR=/" + strMainFolder + "/" + strFolder;
 
             string strResponse = mHttpManager.GetResponse2(url);
+            if (strResponse.Equals(""))
+            {
+                return -1;
+            }
             return Convert.ToInt32(strResponse);
         }
 
