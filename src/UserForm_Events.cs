@@ -468,21 +468,13 @@ namespace EllaFen
                         for (int i = 0; i < ListTemp1.Count; i++)
                         {
                             // Each pass clears the parameters and rebuilds the query from scratch.
-                            // It matches image rows for upload record i and for every upload
-                            // record from index 1 on, each under its own numbered name. For
-                            // example, three uploads give @record_id, @record_id1 and @record_id2.
+                            // It matches the image rows of upload record i alone, so each record
+                            // (an ENT visit has one per part) is judged by its own images.
                             bIsClosed = true; // 先假設是關閉
                             int nRecordID = Convert.ToInt32(ListTemp1[i]["record_id"]);
                             strQueryDB1 = "SELECT * FROM ImageRecord WHERE record_id=@record_id";
                             queryParams1.Clear();
                             queryParams1.Add("@record_id", nRecordID.ToString());
-                            for (int j = 1; j < ListTemp1.Count; j++)
-                            {
-                                nRecordID = Convert.ToInt32(ListTemp1[j]["record_id"]);
-                                string strParams1 = "@record_id" + j.ToString();
-                                strQueryDB1 = strQueryDB1 + " or record_id=" + strParams1;
-                                queryParams1.Add(strParams1, nRecordID.ToString());
-                            }
                             List<Hashtable> ListTemp2 = fSQLiteControl.GetData(strQueryDB1, queryParams1);
 
                             if ((0 < ListTemp2.Count))

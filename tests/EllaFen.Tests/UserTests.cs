@@ -336,6 +336,24 @@ namespace EllaFen.Tests
         }
 
         [Fact]
+        public void NoImagesAreAddedToAnEntVisitWithOnePartAllUploaded()
+        {
+            App.Reset();
+            RootForm root = App.StartToMenu();
+            ((bool[])typeof(RootForm).GetField("m_bDivision", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))[2] = true;
+            int nAlice = AddPatient("Alice", "A123456789", "MED12345", "0911222333", "D1", "Unit");
+            // Two part records of today's first ENT visit: the first all uploaded, the second not.
+            AddVisit(nAlice, "ENT", s_strToday, "Ear Ear 1");
+            AddVisit(nAlice, "ENT", s_strToday, "Nose Nose 0");
+            UserForm user = OpenPatient(OpenList(root), "Alice");
+            App.On(user, () => { Get<TabControl>(user, "TabControl_Division").SelectedTab = Get<TabPage>(user, "TabPage_ENT"); });
+            PickDate(user, "ListView_Date_ENT", 1);
+            App.Click(user, "Button_SelectImg");
+            Assert.Equal(Msg("Form_User_AddImgHave2"), App.Answer());
+            App.Stop();
+        }
+
+        [Fact]
         public void ClearBackToListAndMenuAndClosePrompt()
         {
             App.Reset();
