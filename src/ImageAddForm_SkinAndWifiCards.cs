@@ -607,11 +607,15 @@ namespace EllaFen
                             }
 
                             List<string> imgFileList = FileterImgFileByTime(m_strCheckPath, currentTime);
+                            DateTime passStartTime = currentTime;
                             for (int ais = 0; ais < imgFileList.Count; ais++)
                             {
+                                // The files left are older than the baseline that this pass moved,
+                                // so it goes back to where the pass began to keep them listed.
                                 if (m_nImageMaxCount <= m_ImgPanelList.Count)
                                 {
                                     m_bOutofImage = true;
+                                    currentTime = passStartTime;
                                     break;
                                 }
                                 string lowerFileName = Path.GetExtension(imgFileList[ais]).ToLower();
@@ -639,7 +643,7 @@ namespace EllaFen
                                     // The baseline follows the file just imported. The next pass
                                     // lists only files created at or after it, and the full-path
                                     // check above drops the ones already imported that share that
-                                    // time.
+                                    // time. A pass cut short by the image limit puts it back.
                                     currentTime = File.GetCreationTime(imgFileList[ais]);
                                 }
                             }

@@ -111,12 +111,29 @@ namespace EllaFen.Tests
             // A still saved as .jpeg is picked up as well.
             Jpeg(Path.Combine(m_strDir, Today), "still.jpeg", 1920, 1080);
             App.Until(() => Count(add) == 2, 30000, "the .jpeg still");
+
+            // Two new stills with one panel left: the newer comes in, and the older once an image
+            // is deleted. Mono takes the older of write and change time as the creation time.
+            typeof(ImageAddForm).GetField("m_nImageMaxCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(add, 3);
+            Thread.Sleep(3000);
+            string[] stills = { Jpeg(m_strDir, "older.jpg", 1920, 1080), Jpeg(m_strDir, "newer.jpg", 1920, 1080) };
+            for (int i = 0; i < 2; i++)
+            {
+                File.SetLastWriteTime(stills[i], DateTime.Now.AddSeconds(i - 2));
+                File.Move(stills[i], Path.Combine(m_strDir, Today, Path.GetFileName(stills[i])));
+            }
+            App.Until(() => Count(add) == 3 && App.Field<bool>(add, "m_bOutofImage"), 30000, "the newer still and the limit");
+            Select(add, 2);
+            App.Click(add, "Button_Delete");
+            App.Answer(DialogResult.Yes);
+            App.Until(() => Count(add) == 3, 30000, "the older still");
             TagEye(add, 0, "RadioButton_OD", "RadioButton_Fundus");
             TagEye(add, 1, "RadioButton_OS", "RadioButton_Fundus");
+            TagEye(add, 2, "RadioButton_OD", "RadioButton_Anterior");
             App.Click(add, "Button_Save");
 
             App.WaitFor<UserForm>();
-            Assert.Equal(2, Images(nMember).Count);
+            Assert.Equal(3, Images(nMember).Count);
             App.Until(() => m_Viewer.HasExited, 10000, "the viewer to end");
         }
 
